@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+using Kontraktor.Data;
+
+namespace Kontraktor.App
+{
+    public class Aplikacja
+    {
+        /// <summary>
+        /// Static state shared by the whole application.
+        /// </summary>
+        public static Uzytkownicy ZalogowanyUzytkownik { get; set; }
+        public static string WybraneZlecenie { get; set; }
+    }
+}
