@@ -2,10 +2,8 @@ using System;
 using Infra.Bazy;
 using System.Data;
 using Infra.Standardy;
-using Infra.Logi;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
-using Helpers = Infra.Helpers;
 
 namespace Kontraktor.Data
 {

@@ -2,8 +2,6 @@ using System;
 using Infra.Bazy;
 using System.Data;
 using Infra.Standardy;
-using Infra.Logi;
-using Helpers = Infra.Helpers;
 
 namespace Kontraktor.Data
 {

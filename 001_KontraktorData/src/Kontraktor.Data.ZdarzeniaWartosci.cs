@@ -3,13 +3,11 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Infra;
-using Infra.Uzycia;
 
 using Infra.Bazy;
 using Infra.Bezpieczenstwo;
 using Infra.Formy;
 using Infra.Standardy;
-using Infra.Roznosci;
 
 namespace Kontraktor.Data
 {

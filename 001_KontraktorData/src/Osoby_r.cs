@@ -1,8 +1,6 @@
 using System;
 using Infra.Bazy;
 using System.Data;
-using Infra.Logi;
-using Helpers = Infra.Helpers;
 
 namespace Kontraktor.Data
 {

@@ -191,7 +191,7 @@ namespace Kontraktor.App
                         // rodzaj holds a single character, compared with the first character of
                         // the institution kind code. An agency cannot import a contract here, so
                         // without contracts it closes; other institutions get the import dialog.
-                        if (instytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AgencjaZatrudnienia)[0])
+                        if (instytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                         {
                             MessageBox.Show("Do pracy wymagane jest wprowadzenie przynajmniej jednego kontraktu. Kontrakty wprowadza się w aplikacji Administracji.", "Brak kontraktów", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             Close();
@@ -258,7 +258,7 @@ namespace Kontraktor.App
                     // The agency loses the office-side items: contract import, groups, event
                     // registration and attendance. Other institutions lose contract export and
                     // import of agency data.
-                    if (instytucja != null && instytucja.rodzaj.Value == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AgencjaZatrudnienia)[0])
+                    if (instytucja != null && instytucja.rodzaj.Value == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                     {
                         mitImportKontraktu.Visible = false;
                         grupyToolStripMenuItem.Visible = false;
@@ -300,7 +300,7 @@ namespace Kontraktor.App
                 var zlecenie = cntrlZlecenia.DajZlecenie(Aplikacja.WybraneZlecenie);
                 // odczyt partnera do umowy (jako pierwszy w terminologi - druga strona umowy)
                 Data.Instytucje drugieStronaUmowyPartnerProjektu;
-                if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AgencjaZatrudnienia)[0])
+                if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                     drugieStronaUmowyPartnerProjektu = cntrlInstytucje.DajInstytucje(zlecenie.idAgencji);
                 else
                     drugieStronaUmowyPartnerProjektu = cntrlInstytucje.DajInstytucje(zlecenie.idPUP);
@@ -321,7 +321,7 @@ namespace Kontraktor.App
                 var listaPnl = new List<UcPnlInformacja>();
 
                 // jeżeli zalogowany użytkownik to Agencja Zatrudnienia musi wiedzieć jakie dane posiada o poszczególnych osobach kontraktu i ich biezacym statusie
-                if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AgencjaZatrudnienia)[0])
+                if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                 {
                     var cntrlImportSyriusz = new CntrlImportSyriusz(MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
                     // A contract counts as finished only from the day after its end date. Ending
@@ -582,7 +582,7 @@ namespace Kontraktor.App
                 var zlecenie = cntrlZlecenia.DajZlecenie(Aplikacja.WybraneZlecenie);
 
                 Data.Instytucje drugieStronaUmowyPartnerProjektu;
-                if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AgencjaZatrudnienia)[0])
+                if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                     drugieStronaUmowyPartnerProjektu = cntrlInstytucje.DajInstytucje(zlecenie.idAgencji);
                 else
                     drugieStronaUmowyPartnerProjektu = cntrlInstytucje.DajInstytucje(zlecenie.idPUP);
@@ -845,7 +845,7 @@ namespace Kontraktor.App
                 // For an agency, event types are locked once the contract has an export time after
                 // the year 1900. Earlier or missing times do not lock.
                 if (zlecenie.dataCzasEksportu.HasValue && zlecenie.dataCzasEksportu.Value.Year > 1900 &&
-                    instytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AgencjaZatrudnienia)[0])
+                    instytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                 {
                     OknaDialogowe.AsteriskSzablon("Nie można edytować rodzajów zdarzeń po eksporcie", "Blokada edycji", this);
                     return;

@@ -89,7 +89,7 @@ namespace Kontraktor.Logika
             cntrlKryteriaSelekcji.DajWszystko(kryteriaSelekcji);
             
             string[] peseleWKryteriach = null;
-            if (metodaSelekcji == MetodaSelekcjiOsobEnum.Pesel)
+            if (metodaSelekcji == MetodaSelekcjiOsobEnum.LISTA_RECZNIE)
             {
                 peseleWKryteriach = (from DSKryteriaSelekcjiSyriusz.KryteriaSelekcjiSyriuszRow k in kryteriaSelekcji.KryteriaSelekcjiSyriusz
                                      select k.Pesel).ToArray();
@@ -121,7 +121,7 @@ namespace Kontraktor.Logika
                             // Binary search needs the sorted array built above. With any method
                             // other than Wszystkie or Pesel the array stays null, and
                             // Array.BinarySearch throws on a null array.
-                            bool importujTaOsobe = metodaSelekcji == MetodaSelekcjiOsobEnum.Wszystkie
+                            bool importujTaOsobe = metodaSelekcji == MetodaSelekcjiOsobEnum.WSZYSTKIE
                                 || Array.BinarySearch(peseleWKryteriach, osoba.Pesel) >= 0;
 
                             if (importujTaOsobe)

@@ -18,9 +18,9 @@ namespace Kontraktor.Data.Ulotne
         {
             switch (upr)
             {
-                case Uprawnienia.Administrator:
+                case Uprawnienia.AdministratorStanowiska:
                     return "Administrator";
-                case Uprawnienia.Pracownik:
+                case Uprawnienia.uzytkownik:
                     return "Pracownik";
                 default :
                     // Only Administrator and Pracownik have descriptions; any other value throws.

@@ -50,7 +50,7 @@ namespace Kontraktor.App.Dokumenty
             // Gops the add, rename and delete buttons are both hidden and disabled.
             // WlaczWylaczPrzyciski never touches these three, so this holds for the life of the
             // form.
-            if (instytucja.rodzaj == Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Data.Ulotne.RodzajInstytucjiEnum.Gops)[0])
+            if (instytucja.rodzaj == Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Data.Ulotne.RodzajInstytucjiEnum.URZĄD_PRACY)[0])
             {
                 btnDopisz.Visible = false;
                 btnZmien.Visible = false;

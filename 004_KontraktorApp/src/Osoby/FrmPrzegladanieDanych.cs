@@ -569,7 +569,7 @@ namespace Kontraktor.App.Osoby
             Kontraktor.Logika.ImportSyriusz.DSDaneOsobySyriusz dsSyriusz = new Kontraktor.Logika.ImportSyriusz.DSDaneOsobySyriusz();
             Kontraktor.Logika.Instytucje.CntrlInstytucje cntrlInstytucje = new Kontraktor.Logika.Instytucje.CntrlInstytucje(Konfiguracja.MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
             Kontraktor.Data.Instytucje instytucja = cntrlInstytucje.DajInstytucjeWlasna();
-            if (instytucja.rodzaj == Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Kontraktor.Data.Ulotne.RodzajInstytucjiEnum.FIRMAWŁASNA)[0])
+            if (instytucja.rodzaj == Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Kontraktor.Data.Ulotne.RodzajInstytucjiEnum.URZĄD_PRACY)[0])
             {
                 // jezeli firma wlasna, szukam osoby we wszystkich istniejących kontraktach
                 cntrlImportSyriusz.DajDaneOsoby(_osoba.id, dsSyriusz);

@@ -239,7 +239,7 @@ namespace Kontraktor.App.RodzajeZdarzenia
             var wlasna = cntrlInst.DajInstytucjeWlasna();
             // The settlement inputs are locked unless the institution's own type is the general
             // kind.
-            if (wlasna != null && wlasna.rodzaj.Value != Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Ogolna)[0])
+            if (wlasna != null && wlasna.rodzaj.Value != Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
             {
                 chkRozl.Enabled = false;
                 nudKwotaProc.Enabled = false;

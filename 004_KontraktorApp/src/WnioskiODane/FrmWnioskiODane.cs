@@ -20,7 +20,7 @@ namespace Kontraktor.App.WnioskiODane
 
             // Only the Wykonawca (contractor) type gets the sent-requests layout. Every other
             // organisation type falls to the else branch and sees received requests.
-            if (r.rodzaj.Value == Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Kontraktor.Data.Ulotne.RodzajInstytucjiEnum.Wykonawca)[0])
+            if (r.rodzaj.Value == Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Kontraktor.Data.Ulotne.RodzajInstytucjiEnum.URZĄD_PRACY)[0])
             {
                 lblInformacja.Text = "Lista przezentuje wysłane wnioski o dane, związane z wybranym kontraktem.";
 

@@ -79,7 +79,7 @@ namespace Kontraktor.App.Zdarzenia
                 CntrlInstytucje instCntrl = new CntrlInstytucje(MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
                 Instytucje inst = instCntrl.DajInstytucjeWlasna();
                 // Only the first character of the institution kind code is compared.
-                if (inst.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.EW)[0])
+                if (inst.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                 {
                     // The column is looked up by its dataset name, so that name must match the
                     // grid's column name.

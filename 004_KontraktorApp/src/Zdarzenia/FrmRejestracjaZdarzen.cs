@@ -472,7 +472,7 @@ namespace Kontraktor.App.Zdarzenia
             var wlasna = cntrlIns.DajInstytucjeWlasna();
             // Cost is hidden when an own institution exists and its kind differs from the first
             // character of the OP code. Without an own institution, cost stays visible.
-            if (wlasna != null && wlasna.rodzaj.Value != Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.OP)[0])
+            if (wlasna != null && wlasna.rodzaj.Value != Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA)[0])
             {
                 nudKoszt.Visible = false;
                 lblKoszt.Visible = false;

@@ -58,7 +58,7 @@ namespace Kontraktor.App.Zdarzenia
 			Instytucje ins = cntrlIn.DajInstytucjeWlasna();
 			// The institution type is compared with the first element of the DO code. Controls are
 			// only hidden here, never shown again.
-			if (ins.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.DO)[0])
+			if (ins.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
 			{
 				btnGrupa.Visible = false;
 				btnObecnosc.Visible = false;

@@ -58,7 +58,7 @@ namespace Kontraktor.Logika.KryteriaSelekcjiSyriusz
             }
             else
             { //nie ma na liście żadnych osób
-                powrot = MetodaSelekcjiOsobEnum.PUSTA;
+                powrot = MetodaSelekcjiOsobEnum.IdentyfikacjaWSI;
             }
 
             return powrot;

@@ -231,10 +231,10 @@ namespace Kontraktor.Logika.Uzytkownicy
 		public void DodajUzytkownika(Uzytkownicy zalogowanyUzytkownik, Uzytkownicy uzytkownik)
 		{
 			if(CzyIstniejaUzytkownicy())
-				PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+				PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			else
 			{
-				if(uzytkownik.rola != Uprawnienia.administrator.JakoRola())
+				if(uzytkownik.rola != Uprawnienia.AdministratorStanowiska.JakoRola())
 					throw new System.InvalidOperationException("Przy braku użytkowników w bazie danych, nie można utowrzyć użytkownika innego niż z prawami administratora");
 			}
 
@@ -285,7 +285,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public void UsunUzytkownika(Uzytkownicy zalogowanyUzytkownik, Uzytkownicy uzytkownik)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			if (zalogowanyUzytkownik.id == uzytkownik.id)
 				throw new System.InvalidOperationException("Nie można usunąć aktualnie zalogowanego użytkownika");
 			uzytkownik.Usun(baza);
@@ -293,7 +293,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public void OdblokujLogowanieUzytkownika(Uzytkownicy zalogowanyUzytkownik, string idUzytkownika)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			var uzytkownik = Uzytkownicy.DajObiekt(baza, idUzytkownika);
 			if(uzytkownik.idInstytucji != zalogowanyUzytkownik.idInstytucji)
 				throw new System.InvalidOperationException("Nie można odblokować użytkownika z innej instytucji");
@@ -303,7 +303,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public void ZablokujLogowanieUzytkownika(Uzytkownicy zalogowanyUzytkownik, string idUzytkownika, DateTime dataBlokady)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			var uzytkownik = Uzytkownicy.DajObiekt(baza, idUzytkownika);
 			if(uzytkownik.idInstytucji != zalogowanyUzytkownik.idInstytucji)
 				throw new System.InvalidOperationException("Nie można blokować użytkownika z innej instytucji");
@@ -313,7 +313,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public void UstawCzyAktywyUzytkownika(Uzytkownicy zalogowanyUzytkownik, string idUzytkownika, bool wartoscCzyAktywy)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			var uzytkownik = Uzytkownicy.DajObiekt(baza, idUzytkownika);
 			if(uzytkownik.idInstytucji != zalogowanyUzytkownik.idInstytucji)
 				throw new System.InvalidOperationException("Nie można zmieniać użytkownika z innej instytucji");
@@ -323,7 +323,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public void ZmienDaneUzytkownika(Uzytkownicy zalogowanyUzytkownik, string idUzytkownika, string imie, string nazwisko)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			var uzytkownik = Uzytkownicy.DajObiekt(baza, idUzytkownika);
 			uzytkownik.imie = imie;
 			uzytkownik.nazwisko = nazwisko;
@@ -355,7 +355,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public bool ZmienHaslo(Uzytkownicy zalogowanyUzytkownik, Uzytkownicy uzytkownik, string noweHaslo)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			if(zalogowanyUzytkownik.id == uzytkownik.id)
 				throw new InvalidOperationException("Użytkownik zmieniający swoje hasło musi podać stare hasło");
 			if (!SprawdzZlozonoscHasla(noweHaslo))
@@ -380,13 +380,13 @@ namespace Kontraktor.Logika.Uzytkownicy
 
 		public void ZmienUprawnieniaUzytkownika(Uzytkownicy zalogowanyUzytkownik, Uzytkownicy uzytkownik)
 		{
-			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.administrator);
+			PotwierdzUprawnienie(zalogowanyUzytkownik, Uprawnienia.AdministratorStanowiska);
 			DSUzytkownicy ds = new DSUzytkownicy();
 			DajUzytkownikow(ds);
-			if(uzytkownik.rola.Value == Uprawnienia.administrator.JakoRola() ||
-				uzytkownik.rola.Value != Uprawnienia.administrator.JakoRola() &&
+			if(uzytkownik.rola.Value == Uprawnienia.AdministratorStanowiska.JakoRola() ||
+				uzytkownik.rola.Value != Uprawnienia.AdministratorStanowiska.JakoRola() &&
 				ds.Uzytkownicy.Any(u => u.Login != uzytkownik.login && 
-				u.Rola[0] == Uprawnienia.administrator.JakoRola())
+				u.Rola[0] == Uprawnienia.AdministratorStanowiska.JakoRola())
 				)
 					uzytkownik.Modyfikuj(baza);
 			else
@@ -402,8 +402,8 @@ namespace Kontraktor.Logika.Uzytkownicy
             {
                 Uprawnienia uprUz = UprawnieniaParser.Parse(uzytkownik.rola.Value);
 
-                if (upr == Uprawnienia.administrator)
-                    rezultat = uprUz == Uprawnienia.administrator;
+                if (upr == Uprawnienia.AdministratorStanowiska)
+                    rezultat = uprUz == Uprawnienia.AdministratorStanowiska;
                 else if (upr == Uprawnienia.uzytkownik)
                     rezultat = uprUz == Uprawnienia.uzytkownik;
                 else

@@ -210,7 +210,7 @@ namespace Kontraktor.Logika.Zlecenia
             
             // rodzaj holds one character, so it is compared with the first character of the kind
             // code. Only a labour office that is the contract's own PUP may export.
-            if (wlasna.rodzaj.Value != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup)[0])
+            if (wlasna.rodzaj.Value != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                 throw new InvalidOperationException("Tylko użytkownik z Urzędu Pracy może eskportować dane kontraktu");
 
             // The export is allowed only for a contract whose PUP is the own institution.
@@ -363,7 +363,7 @@ namespace Kontraktor.Logika.Zlecenia
                 var cntrlInstytucja = new CntrlInstytucje(baza);
                 var agencja = cntrlInstytucja.DajInstytucjeWlasna();
                 // The import code compares the whole kind code with rodzaj converted to a string.
-                if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja))
+                if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA))
                     throw new InvalidOperationException("Tylko agencja zatrudnienia może wczytać dane z Urzędu Pracy");
                 var creator = new XmlCreator<ZPUP_1_0.Dane>(false);
                 var xmlDane = creator.Create(xml);
@@ -389,7 +389,7 @@ namespace Kontraktor.Logika.Zlecenia
                                         {
                                             id = xmlDane.DanePUP.Id,
                                             czyWlasna = false,
-                                            rodzaj = RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup)[0],
+                                            rodzaj = RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0],
                                             idWlasneWInstytucji = xmlDane.DaneAgencji.Id
                                         };
                     dodajZarejestrujZmien = true;
@@ -540,7 +540,7 @@ namespace Kontraktor.Logika.Zlecenia
 
                 var cntrlInstytucja = new CntrlInstytucje(baza);
                 var agencja = cntrlInstytucja.DajInstytucjeWlasna();
-                if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja))
+                if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA))
                     throw new InvalidOperationException("Tylko agencja zatrudnienia może wczytać dane z Urzędu Pracy");
 
                 var creator = new XmlCreator<ZPUP_1_1.Dane>(false);
@@ -567,7 +567,7 @@ namespace Kontraktor.Logika.Zlecenia
                                         {
                                             id = dane.DanePUP.Id,
                                             czyWlasna = false,
-                                            rodzaj = RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup)[0],
+                                            rodzaj = RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0],
                                             idWlasneWInstytucji = dane.DaneAgencji.Id
                                         };
                     dodajZarejestrujZmien = true;
@@ -730,7 +730,7 @@ namespace Kontraktor.Logika.Zlecenia
 
                 var cntrlInstytucja = new CntrlInstytucje(baza);
                 var agencja = cntrlInstytucja.DajInstytucjeWlasna();
-                if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja))
+                if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA))
                     throw new InvalidOperationException("Tylko agencja zatrudnienia może wczytać dane z Urzędu Pracy");
 
                 var creator = new XmlCreator<ZPUP_1_2.Dane>(false);
@@ -757,7 +757,7 @@ namespace Kontraktor.Logika.Zlecenia
                     {
                         id = dane.DanePUP.Id,
                         czyWlasna = false,
-                        rodzaj = RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup)[0],
+                        rodzaj = RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0],
                         idWlasneWInstytucji = dane.DaneAgencji.Id
                     };
                     dodajZarejestrujZmien = true;
@@ -906,7 +906,7 @@ namespace Kontraktor.Logika.Zlecenia
 
             var cntrlInstytucja = new CntrlInstytucje(baza);
             var agencja = cntrlInstytucja.DajInstytucjeWlasna();
-            if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja))
+            if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA))
                 throw new InvalidOperationException("Tylko agencja zatrudnienia może wczytać dane z Urzędu Pracy");
 
             // Ustalenie danych dot. wczytywanego pliku
@@ -937,7 +937,7 @@ namespace Kontraktor.Logika.Zlecenia
 
             var cntrlInstytucja = new CntrlInstytucje(baza);
             var agencja = cntrlInstytucja.DajInstytucjeWlasna();
-            if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja))
+            if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA))
                 throw new InvalidOperationException("Tylko agencja zatrudnienia może wczytać dane z Urzędu Pracy");
 
             // Ustalenie danych dot. wczytywanego pliku
@@ -968,7 +968,7 @@ namespace Kontraktor.Logika.Zlecenia
 
             var cntrlInstytucja = new CntrlInstytucje(baza);
             var agencja = cntrlInstytucja.DajInstytucjeWlasna();
-            if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja))
+            if (agencja.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA))
                 throw new InvalidOperationException("Tylko agencja zatrudnienia może wczytać dane z Urzędu Pracy");
 
             // Ustalenie danych dot. wczytywanego pliku
@@ -1005,7 +1005,7 @@ namespace Kontraktor.Logika.Zlecenia
             if (zalogowanyUzytkownik.idInstytucji != wlasna.id)
                 throw new InvalidOperationException("Użytkownik z innej instytucji");
             
-            if (wlasna.rodzaj.Value != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Agencja)[0])
+            if (wlasna.rodzaj.Value != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA)[0])
                 throw new InvalidOperationException("Tylko użytkownik z Urzędu Pracy może eskportować dane kontraktu");
 
             // The export is allowed only for a contract whose agency is the own institution.
@@ -1236,7 +1236,7 @@ namespace Kontraktor.Logika.Zlecenia
                 var cntrlInstytucja = new CntrlInstytucje(baza);
                 var pup = cntrlInstytucja.DajInstytucjeWlasna();
                 // Only an institution of PUP kind accepts agency files.
-                if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup))
+                if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY))
                     throw new InvalidOperationException("Tylko Urząd Pracy może wczytać dane z Agencji");
                 var creator = new XmlCreator<ZAgencji_1_0.Dane>(false);
                 var dane = creator.Create(xml);
@@ -1364,7 +1364,7 @@ namespace Kontraktor.Logika.Zlecenia
 
                 var cntrlInstytucja = new CntrlInstytucje(baza);
                 var pup = cntrlInstytucja.DajInstytucjeWlasna();
-                if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup))
+                if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY))
                     throw new InvalidOperationException("Tylko Urząd Pracy może wczytać dane z Agencji");
                 var creator = new XmlCreator<ZAgencji_1_1.Dane>(false);
                 var dane = creator.Create(xml);
@@ -1512,7 +1512,7 @@ namespace Kontraktor.Logika.Zlecenia
             // Weryfikacja ze strony dla kogo są te dane
             var instytucja = new CntrlInstytucje(baza);
             var pup = instytucja.DajInstytucjeWlasna();
-            if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup))
+            if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY))
                 throw new InvalidOperationException("Tylko Urząd Pracy może wczytać dane z Agencji");
             // Weryfikacja ze strony dla którego zlecenia są te dane
             var creator = new XmlCreator<ZAgencji_1_0.Dane>(false);
@@ -1550,7 +1550,7 @@ namespace Kontraktor.Logika.Zlecenia
             // Weryfikacja ze strony dla kogo są te dane
             var instytucja = new CntrlInstytucje(baza);
             var pup = instytucja.DajInstytucjeWlasna();
-            if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.Pup))
+            if (pup.rodzaj.Value.ToString() != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY))
                 throw new InvalidOperationException("Tylko Urząd Pracy może wczytać dane z Agencji");
             // Weryfikacja ze strony dla którego zlecenia są te dane
             var creator = new XmlCreator<ZAgencji_1_1.Dane>(false);

@@ -3,6 +3,10 @@ namespace Infra.Bazy
 {
     public static class FabrykaDostepu
     {
-        public static DostepBd DajDostepBd(string connectionString) { throw new System.NotImplementedException(); }
+        /// <summary>A DostepBd for a MariaDB connection string; no connection is opened yet.</summary>
+        public static DostepBd DajDostepBd(string connectionString)
+        {
+            return new DostepBd(connectionString);
+        }
     }
 }

@@ -3,10 +3,41 @@ using System;
 
 namespace Infra.Bazy
 {
+    /// <summary>
+    /// Opens the connection and a transaction on the DostepBd. Only the scope that began the transaction
+    /// ends it on Dispose: commit when ZatwierdzPrzyDispose was called, rollback otherwise; then it closes the connection.
+    /// A nested scope does nothing.
+    /// </summary>
     public sealed class TransakcjaDostepBd : IDisposable
     {
-        public TransakcjaDostepBd(DostepBd baza) { throw new NotImplementedException(); }
-        public void ZatwierdzPrzyDispose() { throw new NotImplementedException(); }
-        public void Dispose() { throw new NotImplementedException(); }
+        private readonly DostepBd baza;
+        private readonly bool wlasna;
+        private bool zatwierdz;
+
+        public TransakcjaDostepBd(DostepBd baza)
+        {
+            this.baza = baza;
+            baza.OtworzPolaczenie();
+            wlasna = baza.OtworzTransakcje();
+        }
+
+        public void ZatwierdzPrzyDispose()
+        {
+            zatwierdz = true;
+        }
+
+        public void Dispose()
+        {
+            if (!wlasna)
+                return;
+            try
+            {
+                baza.ZamknijTransakcje(zatwierdz);
+            }
+            finally
+            {
+                baza.ZamknijPolaczenie();
+            }
+        }
     }
 }

@@ -1,0 +1,158 @@
+using System;
+using Infra.Bazy;
+using System.Data;
+using Infra.Standardy;
+using Infra.Bezpieczenstwo;
+using Infra.Formy;
+
+namespace Kontraktor.Data
+{
+    /// <summary>
+    /// Wzorce rodzajów zdarzeń (wspólne dla wszystkich zleceń), kopiowane do zleceń z nowymi ID.
+    /// </summary>
+    [InitUpr]
+    [InitDb]
+    public class RodzajeZdarzeniaWzorce : IKlasaDziedzinowa
+    {
+        #region Statyczne pola pomocnicze
+        private static DostepBd baza;
+        private static Uprawnienia upr;
+
+        public static void SetBaza(DostepBd baza1)
+        {
+            baza = baza1;
+        }
+
+        public static void SetUprawnienia(Uprawnienia upr1)
+        {
+            upr = upr1;
+        }
+        #endregion
+
+        #region Pola
+        public string iD;
+        public string nazwa;
+        public string opis;
+        public bool? dotyczyRozliczenia;
+        public decimal? kwotaRozlProc;
+        public decimal? kwotaRozlZl;
+        public bool? koniecUdzialu;
+        public bool? wczytajTrenera;
+        public bool? wczytajMiejsce;
+        public bool? wczytajGodzine;
+        #endregion
+
+        #region Konstruktor
+        public RodzajeZdarzeniaWzorce(string iD, string nazwa, string opis, bool? dotyczyRozliczenia, decimal? kwotaRozlProc, decimal? kwotaRozlZl,
+            bool? koniecUdzialu, bool? wczytajTrenera, bool? wczytajMiejsce, bool? wczytajGodzine)
+        {
+            this.iD = iD;
+            this.nazwa = nazwa;
+            this.opis = opis;
+            this.dotyczyRozliczenia = dotyczyRozliczenia;
+            this.kwotaRozlProc = kwotaRozlProc;
+            this.kwotaRozlZl = kwotaRozlZl;
+            this.koniecUdzialu = koniecUdzialu;
+            this.wczytajTrenera = wczytajTrenera;
+            this.wczytajMiejsce = wczytajMiejsce;
+            this.wczytajGodzine = wczytajGodzine;
+        }
+
+        public RodzajeZdarzeniaWzorce()
+        {
+        }
+        #endregion
+
+        private const string Kolumny = "ID, Nazwa, Opis, DotyczyRozliczenia, KwotaRozlProc, KwotaRozlZl, KoniecUdzialu, WczytajTrenera, WczytajMiejsce, WczytajGodzine";
+
+        #region Metody dostępu do danych (read-only)
+        /// <summary>
+        /// Wzorce w tabeli "RodzajeZdarzeniaWzorce" (klucz ID); wypełniane przed tabelą szczegółów.
+        /// </summary>
+        public static DataSet DajWszystko(DataSet ds)
+        {
+            baza.PolDajDS_DA("select " + Kolumny + " from RodzajeZdarzeniaWzorce", "RodzajeZdarzeniaWzorce", ds);
+            ds.Tables["RodzajeZdarzeniaWzorce"].PrimaryKey = new DataColumn[] { ds.Tables["RodzajeZdarzeniaWzorce"].Columns["ID"] };
+            return ds;
+        }
+        /// <summary>
+        /// Rodzaj jest wykorzystany, gdy wskazuje na niego jakieś zdarzenie.
+        /// </summary>
+        public static bool CzyRodzajZdarzeniaWzorceWykorzystany(string iD)
+        {
+            return baza.PolDajInt("select count(*) from Zdarzenia where IDRodzZdarz=@0",
+                (object)iD ?? DBNull.Value, DbType.AnsiString, iD?.Length ?? 1) > 0;
+        }
+        #endregion
+
+        #region Metody modyfikujące
+        public bool Dopisz()
+        {
+            baza.PolBezW("insert into RodzajeZdarzeniaWzorce(" + Kolumny + ") values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9)", Parametry());
+            return true;
+        }
+        public bool Modyfikuj()
+        {
+            baza.PolBezW("update RodzajeZdarzeniaWzorce set Nazwa=@1, Opis=@2, DotyczyRozliczenia=@3, KwotaRozlProc=@4, KwotaRozlZl=@5, " +
+                "KoniecUdzialu=@6, WczytajTrenera=@7, WczytajMiejsce=@8, WczytajGodzine=@9 where ID=@0", Parametry());
+            return true;
+        }
+        #endregion
+
+        #region Inne metody
+        private object[] Parametry(params object[] dodatkowe)
+        {
+            object[] p = new object[] {
+                (object)iD ?? DBNull.Value, DbType.AnsiString, iD?.Length ?? 1,
+                (object)nazwa ?? DBNull.Value, DbType.String, nazwa?.Length ?? 1,
+                (object)opis ?? DBNull.Value, DbType.String, opis?.Length ?? 1,
+                (object)dotyczyRozliczenia ?? false, DbType.Boolean, 1,
+                (object)kwotaRozlProc ?? DBNull.Value, DbType.Decimal, 8,
+                (object)kwotaRozlZl ?? DBNull.Value, DbType.Decimal, 8,
+                (object)koniecUdzialu ?? false, DbType.Boolean, 1,
+                (object)wczytajTrenera ?? true, DbType.Boolean, 1,
+                (object)wczytajMiejsce ?? true, DbType.Boolean, 1,
+                (object)wczytajGodzine ?? true, DbType.Boolean, 1 };
+            foreach (object d in dodatkowe)
+            {
+                Array.Resize(ref p, p.Length + 3);
+                p[p.Length - 3] = d ?? DBNull.Value;
+                p[p.Length - 2] = DbType.AnsiString;
+                p[p.Length - 1] = (d as string)?.Length ?? 1;
+            }
+            return p;
+        }
+
+        public static RodzajeZdarzeniaWzorce DataRow2RodzajeZdarzeniaWzorce(DataRow dr)
+        {
+            try
+            {
+                RodzajeZdarzeniaWzorce ret = new RodzajeZdarzeniaWzorce();
+                // Each field is read in its own try so a missing column leaves only that field null.
+                try { ret.iD = dr.IsNull("ID") ? null : dr["ID"].ToString(); } catch { }
+                try { ret.nazwa = dr.IsNull("Nazwa") ? null : dr["Nazwa"].ToString(); } catch { }
+                try { ret.opis = dr.IsNull("Opis") ? null : dr["Opis"].ToString(); } catch { }
+                try { ret.dotyczyRozliczenia = dr.IsNull("DotyczyRozliczenia") ? (bool?)null : Convert.ToBoolean(dr["DotyczyRozliczenia"]); } catch { }
+                try { ret.kwotaRozlProc = dr.IsNull("KwotaRozlProc") ? (decimal?)null : Convert.ToDecimal(dr["KwotaRozlProc"]); } catch { }
+                try { ret.kwotaRozlZl = dr.IsNull("KwotaRozlZl") ? (decimal?)null : Convert.ToDecimal(dr["KwotaRozlZl"]); } catch { }
+                try { ret.koniecUdzialu = dr.IsNull("KoniecUdzialu") ? (bool?)null : Convert.ToBoolean(dr["KoniecUdzialu"]); } catch { }
+                try { ret.wczytajTrenera = dr.IsNull("WczytajTrenera") ? (bool?)null : Convert.ToBoolean(dr["WczytajTrenera"]); } catch { }
+                try { ret.wczytajMiejsce = dr.IsNull("WczytajMiejsce") ? (bool?)null : Convert.ToBoolean(dr["WczytajMiejsce"]); } catch { }
+                try { ret.wczytajGodzine = dr.IsNull("WczytajGodzine") ? (bool?)null : Convert.ToBoolean(dr["WczytajGodzine"]); } catch { }
+                return ret;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        #endregion
+
+        #region Interfejs IKlasaDziedzinowa
+        public IKlasaDziedzinowa I_PobierzObiekt(string klucz) { return null; }
+        public bool I_SprawdzPoprawnosc(string klucz) { return false; }
+        public string I_PobierzOpis(string klucz) { return ""; }
+        public string I_DajKlucz() { return ""; }
+        #endregion
+    }
+}
