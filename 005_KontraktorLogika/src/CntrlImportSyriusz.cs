@@ -72,7 +72,7 @@ namespace Kontraktor.Logika
                 };
         }
 
-        public int ImportujDane(Uzytkownicy zalgowanyUzytkownik, XmlDocument daneXml, IRaportPostepu reporter)
+        public int ImportujDane(Data.Uzytkownicy zalgowanyUzytkownik, XmlDocument daneXml, IRaportPostepu reporter)
         {
             int iloscZaimportowanych = 0;
 
@@ -154,7 +154,7 @@ namespace Kontraktor.Logika
             return iloscZaimportowanych;
         }
 
-        private void AktualizujDaneOsoby(Uzytkownicy zalogowanyUzytkownik, Osoba osobaImp, string idInstytucji)
+        private void AktualizujDaneOsoby(Data.Uzytkownicy zalogowanyUzytkownik, Osoba osobaImp, string idInstytucji)
         {
             using (TransakcjaDostepBd td = new TransakcjaDostepBd(this.baza))
             {
@@ -744,7 +744,7 @@ namespace Kontraktor.Logika
         /// <summary>
         /// The delete and its audit entry are committed together, or neither is.
         /// </summary>
-        public void UsunDaneOsobyZKontraktu(Uzytkownicy zalogowanyUzytkownik, string idOsoby, string idZlecenia)
+        public void UsunDaneOsobyZKontraktu(Data.Uzytkownicy zalogowanyUzytkownik, string idOsoby, string idZlecenia)
         {
             using (TransakcjaDostepBd td = new TransakcjaDostepBd(this.baza))
             {
@@ -761,7 +761,7 @@ namespace Kontraktor.Logika
         /// The people on the contract are read before their data is deleted, so each one still gets
         /// an audit entry after the single bulk delete.
         /// </summary>
-        public void UsunDaneWszystkichOsobZKontraktu(Uzytkownicy zalogowanyUzytkownik, string idZlecenia)
+        public void UsunDaneWszystkichOsobZKontraktu(Data.Uzytkownicy zalogowanyUzytkownik, string idZlecenia)
         {
             using (TransakcjaDostepBd td = new TransakcjaDostepBd(this.baza))
             {
@@ -789,7 +789,7 @@ namespace Kontraktor.Logika
         /// Every id gets an audit entry, even one that had no stored data. Either everything is
         /// deleted in one transaction or nothing is.
         /// </summary>
-        public void UsunDaneOsobZInstytucji(Uzytkownicy zalogowanyUzytkownik, string[] idOsob, string idInstytucji)
+        public void UsunDaneOsobZInstytucji(Data.Uzytkownicy zalogowanyUzytkownik, string[] idOsob, string idInstytucji)
         {
             using (TransakcjaDostepBd td = new TransakcjaDostepBd(this.baza))
             {

@@ -9,6 +9,7 @@ using Kontraktor.Logika.Zlecenia;
 namespace Kontraktor.Logika.AudytOperacji
 {
     using Uzytkownicy = Kontraktor.Data.Uzytkownicy;
+    using Osoby = Kontraktor.Data.Osoby;
 
     public class CntrlAudytOperacji
     {

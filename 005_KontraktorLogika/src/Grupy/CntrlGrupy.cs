@@ -4,10 +4,10 @@ using System.Data;
 using System.Windows.Forms;
 using Kontraktor.Data;
 using Infra.Bazy;
-using Kontraktor.Data.Dt;
 
 namespace Kontraktor.Logika.Grupy
 {
+    using Zdarzenia = Kontraktor.Data.Zdarzenia;
     /// <summary>
     /// CntrlGrupy zajmuje się obsługą grup osób i przypisanych do nich zdarzeń
     /// </summary>

@@ -8,6 +8,9 @@ using Kontraktor.Data;
 
 namespace Kontraktor.Logika.Zdarzenia
 {
+    using Grupy = Kontraktor.Data.Grupy;
+    using Osoby = Kontraktor.Data.Osoby;
+    using RodzajeZdarzenia = Kontraktor.Data.RodzajeZdarzenia;
     public class CntrlZdarzenia
     {
         /// <summary>

@@ -22,6 +22,7 @@ using ZPUP_1_2 = Kontraktor.Data.Wymiana.DaneKontraktuZPUP_1_2;
 
 namespace Kontraktor.Logika.Zlecenia
 {
+    using Uzytkownicy = Kontraktor.Data.Uzytkownicy;
     /// <summary>
     /// Handles contracts between a labour office and an agency: the rights checks, assigning
     /// persons, and the XML exchange in both directions. Every change is written to the audit log.
