@@ -320,7 +320,7 @@ namespace Kontraktor.App
                 grpInformacje.Controls.Clear();
                 var listaPnl = new List<UcPnlInformacja>();
 
-                // jeżeli zalogowany użytkownik to Agencja Zatrudnienia musi wiedzieć jakie dane posiada o poszczególnych osobach kontraktu i ich biezacym statusie
+                // jeżeli zalogowany użytkownik to Urząd Pracy musi wiedzieć jakie dane posiada o poszczególnych osobach kontraktu i ich biezacym statusie
                 if (wlasnaInstytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                 {
                     var cntrlImportSyriusz = new CntrlImportSyriusz(MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
@@ -842,7 +842,7 @@ namespace Kontraktor.App
                 var zlecenie = Data.Zlecenia.DajObiekt(dostep, Aplikacja.WybraneZlecenie);
                 var cntrlInstytucje = new CntrlInstytucje(dostep);
                 var instytucja = cntrlInstytucje.DajInstytucjeWlasna();
-                // For an agency, event types are locked once the contract has an export time after
+                // For a labour office, event types are locked once the contract has an export time after
                 // the year 1900. Earlier or missing times do not lock.
                 if (zlecenie.dataCzasEksportu.HasValue && zlecenie.dataCzasEksportu.Value.Year > 1900 &&
                     instytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])

@@ -119,7 +119,7 @@ namespace Kontraktor.Logika
                         foreach (Osoba osoba in dane.Obiekty)
                         {
                             // Binary search needs the sorted array built above. With any method
-                            // other than Wszystkie or Pesel the array stays null, and
+                            // other than WSZYSTKIE or LISTA_RECZNIE the array stays null, and
                             // Array.BinarySearch throws on a null array.
                             bool importujTaOsobe = metodaSelekcji == MetodaSelekcjiOsobEnum.WSZYSTKIE
                                 || Array.BinarySearch(peseleWKryteriach, osoba.Pesel) >= 0;

@@ -46,8 +46,8 @@ namespace Kontraktor.App.Dokumenty
             Logika.Instytucje.CntrlInstytucje cntrlInstytucje = new Logika.Instytucje.CntrlInstytucje(Konfiguracja.MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
             Data.Instytucje instytucja = cntrlInstytucje.DajInstytucjeWlasna();
 
-            // Only the first element of the Gops code is compared with the institution kind. For
-            // Gops the add, rename and delete buttons are both hidden and disabled.
+            // Only the first element of the labour office code is compared with the institution kind.
+            // For a labour office the add, rename and delete buttons are both hidden and disabled.
             // WlaczWylaczPrzyciski never touches these three, so this holds for the life of the
             // form.
             if (instytucja.rodzaj == Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Data.Ulotne.RodzajInstytucjiEnum.URZĄD_PRACY)[0])

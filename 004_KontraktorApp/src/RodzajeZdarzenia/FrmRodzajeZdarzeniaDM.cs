@@ -237,8 +237,8 @@ namespace Kontraktor.App.RodzajeZdarzenia
         {
             CntrlInstytucje cntrlInst = new CntrlInstytucje(MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
             var wlasna = cntrlInst.DajInstytucjeWlasna();
-            // The settlement inputs are locked unless the institution's own type is the general
-            // kind.
+            // The settlement inputs are locked unless the institution's own type is a labour
+            // office (PUP).
             if (wlasna != null && wlasna.rodzaj.Value != Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
             {
                 chkRozl.Enabled = false;

@@ -18,7 +18,7 @@ namespace Kontraktor.App.WnioskiODane
             var cInstytucje = new Kontraktor.Logika.Instytucje.CntrlInstytucje(Konfiguracja.MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
             var r = cInstytucje.DajInstytucjeWlasna();
 
-            // Only the Wykonawca (contractor) type gets the sent-requests layout. Every other
+            // Only a labour office (PUP) gets the sent-requests layout. Every other
             // organisation type falls to the else branch and sees received requests.
             if (r.rodzaj.Value == Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(Kontraktor.Data.Ulotne.RodzajInstytucjiEnum.URZĄD_PRACY)[0])
             {
@@ -33,7 +33,7 @@ namespace Kontraktor.App.WnioskiODane
                 dgMain.Cols[ds.WnioskiODane.ImieNazwiskoOperDecyzjaColumn.ColumnName].Visible = false;
                 dgMain.Cols[ds.WnioskiODane.DataCzasDecyzjiColumn.ColumnName].Visible = false;
 
-                // Hiding these buttons is the only thing that keeps contractors from importing,
+                // Hiding these buttons is the only thing that keeps a labour office from importing,
                 // accepting or rejecting.
                 btnWczytajWniosek.Visible = false;
                 btnZaakceptujWniosek.Visible = false;

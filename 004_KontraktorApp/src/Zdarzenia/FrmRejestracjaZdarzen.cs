@@ -471,7 +471,7 @@ namespace Kontraktor.App.Zdarzenia
             var cntrlIns = new Logika.Instytucje.CntrlInstytucje(Konfiguracja.MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
             var wlasna = cntrlIns.DajInstytucjeWlasna();
             // Cost is hidden when an own institution exists and its kind differs from the first
-            // character of the OP code. Without an own institution, cost stays visible.
+            // character of the agency code. Without an own institution, cost stays visible.
             if (wlasna != null && wlasna.rodzaj.Value != Kontraktor.Data.Ulotne.RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA)[0])
             {
                 nudKoszt.Visible = false;

@@ -56,7 +56,7 @@ namespace Kontraktor.App.Zdarzenia
 		{
 			CntrlInstytucje cntrlIn = new CntrlInstytucje(Kontraktor.App.Konfiguracja.MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
 			Instytucje ins = cntrlIn.DajInstytucjeWlasna();
-			// The institution type is compared with the first element of the DO code. Controls are
+			// The institution type is compared with the first element of the labour office code. Controls are
 			// only hidden here, never shown again.
 			if (ins.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
 			{

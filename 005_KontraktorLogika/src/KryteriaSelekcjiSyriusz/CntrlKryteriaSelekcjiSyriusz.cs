@@ -169,7 +169,7 @@ namespace Kontraktor.Logika.KryteriaSelekcjiSyriusz
             XmlDocument powrot = null;
 
             KryteriumSelekcji kryterium = null;
-            // PUSTA leaves the criterion null, so the method returns null and no document is
+            // IdentyfikacjaWSI leaves the criterion null, so the method returns null and no document is
             // built.
             Kontraktor.Data.Ulotne.MetodaSelekcjiOsobEnum metodaSelekcji = this.DajMetodeSelekcjiOsob();
 

@@ -265,7 +265,7 @@ namespace Kontraktor.Logika.Uzytkownicy
 				uzytkownik.imie = imie;
 				uzytkownik.nazwisko = nazwisko;
 				uzytkownik.idInstytucji = idInstytucji;
-				uzytkownik.rola = Uprawnienia.uzytkownik.DajOpis()[0];
+				uzytkownik.rola = Uprawnienia.uzytkownik.JakoRola();
 				uzytkownik.liczbaBledowLogowania = 0;
 				uzytkownik.musiZmienicHaslo = false;
 				uzytkownik.Dopisz(baza);
