@@ -1007,7 +1007,7 @@ namespace Kontraktor.Logika.Zlecenia
                 throw new InvalidOperationException("Użytkownik z innej instytucji");
             
             if (wlasna.rodzaj.Value != RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.AGENCJA_ZATRUDNIENIA)[0])
-                throw new InvalidOperationException("Tylko użytkownik z Urzędu Pracy może eskportować dane kontraktu");
+                throw new InvalidOperationException("Tylko użytkownik z Agencji zatrudnienia może eskportować dane kontraktu");
 
             // The export is allowed only for a contract whose agency is the own institution.
             if (wlasna.id != zlecenie.idAgencji)
