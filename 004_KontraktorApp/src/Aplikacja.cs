@@ -9,7 +9,7 @@ namespace Kontraktor.App
         /// <summary>
         /// Static state shared by the whole application.
         /// </summary>
-        public static Uzytkownicy ZalogowanyUzytkownik { get; set; }
+        public static Data.Uzytkownicy ZalogowanyUzytkownik { get; set; }
         public static string WybraneZlecenie { get; set; }
     }
 }

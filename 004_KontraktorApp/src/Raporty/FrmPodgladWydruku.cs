@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1Preview;
 using C1.Win.C1Report;
-using Dane;
 using Infra;
 using Infra.Formy;
 using Infra.Logika;
 using Kontraktor.App.Properties;
-using Logika;
 using ToolStrip = System.Windows.Forms.ToolStrip;
 
 namespace Kontraktor.App.Raporty

@@ -90,10 +90,9 @@ namespace Infra.Formy
             Form form = FindForm();
             if (form == null)
                 return;
-            foreach (Control c in WszystkieKontrolki(form))
+            foreach (Control c in new List<Control>(WszystkieKontrolki(form)))
             {
-                KomponentDoWalidacji komponent;
-                if (!(c is IPoleInfra) && !KomponentDoWalidacji.Rejestr.TryGetValue(c, out komponent)) continue;
+                if (!MaReguly(c)) continue;
                 c.Validated += PoleOpuszczone;
                 if (!SupressKeyEvents && (c is TextBoxBase || c is DateTimePicker || c is ComboBox) && !(c is TextBoxBase && ((TextBoxBase)c).Multiline))
                     c.KeyDown += PoleKeyDown;
@@ -146,8 +145,10 @@ namespace Infra.Formy
             ErrorProvider znacznik = DajZnaczniki(form);
             var bledy = new List<string>();
             Control pierwsza = null;
-            foreach (Control c in WszystkieKontrolki(form))
+            var kontrolki = new List<Control>(WszystkieKontrolki(form));
+            foreach (Control c in kontrolki)
             {
+                if (!MaReguly(c)) continue;
                 string blad = SprawdzKontrolke(c);
                 znacznik.SetError(c, blad ?? "");
                 if (blad == null) continue;
@@ -155,7 +156,7 @@ namespace Infra.Formy
                 if (pierwsza == null) pierwsza = c;
             }
             string tekst = string.Join(Environment.NewLine, bledy);
-            foreach (Control c in WszystkieKontrolki(form))
+            foreach (Control c in kontrolki)
                 if (c is InfraFormExtender) c.Text = bledy.Count > 0 ? bledy[0] : "";
             if (bledy.Count == 0)
                 return true;
@@ -181,6 +182,12 @@ namespace Infra.Formy
             if (KomponentDoWalidacji.Rejestr.TryGetValue(c, out komponent))
                 return komponent.Sprawdz();
             return null;
+        }
+
+        private static bool MaReguly(Control c)
+        {
+            KomponentDoWalidacji komponent;
+            return c is IPoleInfra || KomponentDoWalidacji.Rejestr.TryGetValue(c, out komponent);
         }
 
         internal static void WyczyscBlad(Control c)

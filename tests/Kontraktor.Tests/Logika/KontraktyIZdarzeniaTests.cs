@@ -11,10 +11,6 @@ using Xunit;
 
 namespace Kontraktor.Tests.Logika
 {
-    /// <summary>
-    /// Controllers that need CntrlZlecenia or CntrlDokumenty. Out of the test build (see the test .csproj)
-    /// until those files are in the Kontraktor.Logika build.
-    /// </summary>
     [Collection("Baza statyczna")]
     public class KontraktyIZdarzeniaTests
     {

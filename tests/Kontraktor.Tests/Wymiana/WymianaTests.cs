@@ -24,6 +24,7 @@ namespace Kontraktor.Tests.Wymiana
     /// <summary>
     /// Wymiana danych PUP - agencja przez kontrolery, na dwóch bazach: PUP (pup-1, operator op-p) i agencja (ag-1, op-a).
     /// </summary>
+    [Collection("Baza statyczna")]
     public sealed class WymianaTests : IDisposable
     {
         private const string Syriusz = "<Dane><Obiekty>" +

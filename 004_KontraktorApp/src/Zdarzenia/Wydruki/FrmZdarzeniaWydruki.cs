@@ -10,6 +10,9 @@ using Kontraktor.App.Konfiguracja;
 
 namespace Kontraktor.App.Zdarzenia.Wydruki
 {
+    using Grupy = Kontraktor.Data.Grupy;
+    using Osoby = Kontraktor.Data.Osoby;
+    using Zdarzenia = Kontraktor.Data.Zdarzenia;
     public partial class FrmZdarzeniaWydruki : Form
     {
         private bool wait1 = false;
