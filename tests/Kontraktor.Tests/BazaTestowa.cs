@@ -3,6 +3,9 @@ using System.IO;
 using Infra.Bazy;
 using MySqlConnector;
 
+// The data classes keep their connection in static fields (SetBaza), so test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Kontraktor.Tests
 {
     /// <summary>

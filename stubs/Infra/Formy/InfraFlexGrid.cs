@@ -114,7 +114,6 @@ namespace Infra.Formy
                     wysokoscNaglowka = ColumnHeadersHeight;
                     ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
                     ColumnHeadersHeight = wysokoscNaglowka * 2;
-                    ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
                     UlozPolaFiltru();
                 }
                 else
@@ -146,6 +145,19 @@ namespace Infra.Formy
                 t.Visible = k.Visible && r.Width > 0;
                 t.Bounds = new Rectangle(r.X + 1, polowa, Math.Max(0, r.Width - 2), polowa - 1);
             }
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (!filtrWlaczony || e.RowIndex != -1 || e.ColumnIndex < 0 || e.Handled)
+                return;
+            // With the filter row on, the caption goes to the upper half of the header.
+            e.PaintBackground(e.CellBounds, false);
+            var gora = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, e.CellBounds.Width - 4, ColumnHeadersHeight / 2);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font ?? Font, gora, e.CellStyle.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e) { base.OnColumnWidthChanged(e); UlozPolaFiltru(); }
