@@ -121,7 +121,7 @@ namespace Infra.Formy
         public InfraC1Combo()
         {
             _PierwszaWartosc = -1;
-            btnSzukaj = new Button { Text = "...", Visible = false, TabStop = false, Cursor = Cursors.Default };
+            btnSzukaj = new Button { Text = "\u2026", Padding = Padding.Empty, Visible = false, TabStop = false, Cursor = Cursors.Default };
             btnSzukaj.Click += (s, e) => { if (BtnSzukajClick != null) BtnSzukajClick(this, EventArgs.Empty); };
             Controls.Add(btnSzukaj);
             UlozPrzycisk();
