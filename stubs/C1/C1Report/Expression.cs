@@ -173,8 +173,11 @@ namespace C1.Win.C1Report
             return string.Equals(s, "true", StringComparison.OrdinalIgnoreCase) || s == "1" || s == "-1";
         }
 
+        /// <summary>Text of a value; a date without a time of day prints as the date alone.</summary>
         internal static string AsText(object o)
         {
+            if (o is DateTime && ((DateTime)o).TimeOfDay == TimeSpan.Zero)
+                return ((DateTime)o).ToString("d", CultureInfo.CurrentCulture);
             return o == null ? "" : Convert.ToString(o, CultureInfo.CurrentCulture);
         }
     }
