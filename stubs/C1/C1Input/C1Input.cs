@@ -7,10 +7,10 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1Input
 {
-    public enum FormatTypeEnum { DefaultFormat = 0, ShortDate = 1, LongDate = 2, ShortTime = 3, LongTime = 4, GeneralNumber = 5 }
+    public enum FormatTypeEnum { ShortDate, ShortTime }
 
     [Flags]
-    public enum DropDownControlButtonFlags { None = 0, DropDown = 1, Modal = 2, UpDown = 4 }
+    public enum DropDownControlButtonFlags { None = 0, DropDown = 1, UpDown = 4 }
 
     /// <summary>Text shown for a value that does not fit the edit mask; kept, not shown.</summary>
     public class ErrorInfo
@@ -32,7 +32,7 @@ namespace C1.Win.C1Input
         public string[] Content { get; set; }
     }
 
-    /// <summary>Settings of the drop-down calendar; Enabled = false leaves only typing and the up/down buttons.</summary>
+    /// <summary>Settings of the drop-down calendar; kept, not applied (the picker shows its own calendar).</summary>
     public class DropDownCalendar
     {
         public DropDownCalendar() { Enabled = true; UIStrings = new UIStrings(); }
@@ -43,7 +43,7 @@ namespace C1.Win.C1Input
         public UIStrings UIStrings { get; private set; }
     }
 
-    /// <summary>Text box whose Value is its text; an empty text is DBNull when EmptyAsNull is set.</summary>
+    /// <summary>Text box whose Value is its text.</summary>
     public class C1TextBox : TextBox, ISupportInitialize
     {
         private readonly ErrorInfo errorInfo = new ErrorInfo();
@@ -51,18 +51,11 @@ namespace C1.Win.C1Input
         public string EditMask { get; set; }
         public ErrorInfo ErrorInfo { get { return errorInfo; } }
         public string NullText { get; set; }
-        public bool EmptyAsNull { get; set; }
-        public FormatTypeEnum FormatType { get; set; }
 
         public virtual object Value
         {
-            get { return Text.Length == 0 && EmptyAsNull ? (object)DBNull.Value : Text; }
+            get { return Text; }
             set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); }
-        }
-
-        public virtual bool ValueIsDbNull
-        {
-            get { return Value is DBNull; }
         }
 
         public void BeginInit() { }
@@ -73,13 +66,11 @@ namespace C1.Win.C1Input
     {
         private readonly DropDownButtonImages buttonImages = new DropDownButtonImages();
         public DropDownButtonImages ButtonImages { get { return buttonImages; } }
-        public DropDownControlButtonFlags VisibleButtons { get; set; }
     }
 
     /// <summary>
     /// Number box: Value is a decimal (an int or other number given to it is converted); an
-    /// empty text reads as DBNull with EmptyAsNull, else as 0. Only digits, the sign and the
-    /// decimal separator can be typed.
+    /// empty text reads as 0. Only digits, the sign and the decimal separator can be typed.
     /// </summary>
     public class C1NumericEdit : C1DropDownControl
     {
@@ -93,8 +84,6 @@ namespace C1.Win.C1Input
             get
             {
                 decimal d;
-                if (Text.Trim().Length == 0)
-                    return EmptyAsNull ? (object)DBNull.Value : 0m;
                 return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d) ? d : 0m;
             }
             set
@@ -165,23 +154,14 @@ namespace C1.Win.C1Input
             set
             {
                 formatType = value;
-                switch (value)
+                if (value == FormatTypeEnum.ShortTime)
                 {
-                    case FormatTypeEnum.ShortTime:
-                    case FormatTypeEnum.LongTime:
-                        Format = DateTimePickerFormat.Custom;
-                        CustomFormat = value == FormatTypeEnum.ShortTime
-                            ? CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern
-                            : CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
-                        ShowUpDown = true;
-                        break;
-                    case FormatTypeEnum.LongDate:
-                        Format = DateTimePickerFormat.Long;
-                        break;
-                    default:
-                        Format = DateTimePickerFormat.Short; // every other format is shown as a date
-                        break;
+                    Format = DateTimePickerFormat.Custom;
+                    CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+                    ShowUpDown = true;
                 }
+                else
+                    Format = DateTimePickerFormat.Short; // every other format is shown as a date
             }
         }
 

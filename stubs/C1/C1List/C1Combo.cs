@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1List
 {
-    public enum ComboStyleEnum { DropdownCombo, SimpleCombo, DropdownList }
+    public enum ComboStyleEnum { DropdownCombo, DropdownList }
 
-    public enum LineStyleEnum { None, Single, Double, Raised, Inset }
+    public enum LineStyleEnum { None }
 
     /// <summary>Look of one part of the drop-down list; only styles the list.</summary>
     public class Style
@@ -40,7 +40,6 @@ namespace C1.Win.C1List
         private readonly RowDivider rowDivider = new RowDivider();
         private readonly ImageCollection images = new ImageCollection();
         private ComboStyleEnum comboStyle;
-        private CharacterCasing characterCasing;
         private bool autoCompletion;
 
         public C1Combo()
@@ -54,8 +53,7 @@ namespace C1.Win.C1List
             set
             {
                 comboStyle = value;
-                DropDownStyle = value == ComboStyleEnum.DropdownList ? ComboBoxStyle.DropDownList
-                    : value == ComboStyleEnum.SimpleCombo ? ComboBoxStyle.Simple : ComboBoxStyle.DropDown;
+                DropDownStyle = value == ComboStyleEnum.DropdownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
             }
         }
 
@@ -73,12 +71,7 @@ namespace C1.Win.C1List
 
         public bool AutoDropDown { get; set; }
         public bool LimitToList { get; set; }
-
-        public CharacterCasing CharacterCasing
-        {
-            get { return characterCasing; }
-            set { characterCasing = value; }
-        }
+        public CharacterCasing CharacterCasing { get; set; }
 
         public Font EditorFont
         {
@@ -129,13 +122,6 @@ namespace C1.Win.C1List
         public Style HighLightRowStyle { get; set; }
         public Style SelectedStyle { get; set; }
         public Style Style { get; set; }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            if (characterCasing == CharacterCasing.Upper) e.KeyChar = char.ToUpper(e.KeyChar);
-            else if (characterCasing == CharacterCasing.Lower) e.KeyChar = char.ToLower(e.KeyChar);
-            base.OnKeyPress(e);
-        }
 
         protected override void OnValidating(CancelEventArgs e)
         {

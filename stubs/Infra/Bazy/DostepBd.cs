@@ -163,7 +163,7 @@ namespace Infra.Bazy
         /// Rewrites the T-SQL forms that MariaDB reads differently: GETDATE(), DATEADD(dd, DATEDIFF(dd, 0, x), 0)
         /// and + between strings (a chain with a string literal becomes CONCAT, which keeps NULL propagation).
         /// </summary>
-        internal static string NaMariaDb(string sql)
+        private static string NaMariaDb(string sql)
         {
             sql = getDate.Replace(sql, "NOW()");
             sql = dataBezCzasu.Replace(sql, "DATE($1)");

@@ -17,7 +17,6 @@ namespace Infra.Bazy
         public TransakcjaDostepBd(DostepBd baza)
         {
             this.baza = baza;
-            baza.OtworzPolaczenie();
             wlasna = baza.OtworzTransakcje();
         }
 

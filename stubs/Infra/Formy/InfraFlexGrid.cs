@@ -29,7 +29,6 @@ namespace Infra.Formy
     {
         private readonly Dictionary<DataGridViewColumn, TextBox> polaFiltru = new Dictionary<DataGridViewColumn, TextBox>();
         private bool filtrWlaczony;
-        private bool tabTylkoPoEdytowalnych;
         private bool zmieniajWysokosc;
         private int wysokoscNaglowka;
 
@@ -42,11 +41,7 @@ namespace Infra.Formy
         }
 
         /// <summary>Tab moves only through cells that can be edited.</summary>
-        public bool _TabTylkoPoEdytowalnych
-        {
-            get { return tabTylkoPoEdytowalnych; }
-            set { tabTylkoPoEdytowalnych = value; }
-        }
+        public bool _TabTylkoPoEdytowalnych { get; set; }
 
         /// <summary>Rows grow to show wrapped text in full.</summary>
         public bool _ZmieniajWysokosc
@@ -272,14 +267,14 @@ namespace Infra.Formy
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (tabTylkoPoEdytowalnych && (keyData & Keys.KeyCode) == Keys.Tab && (keyData & (Keys.Control | Keys.Alt)) == 0 && PrzejdzDoEdytowalnej((keyData & Keys.Shift) == 0))
+            if (_TabTylkoPoEdytowalnych && (keyData & Keys.KeyCode) == Keys.Tab && (keyData & (Keys.Control | Keys.Alt)) == 0 && PrzejdzDoEdytowalnej((keyData & Keys.Shift) == 0))
                 return true;
             return base.ProcessDialogKey(keyData);
         }
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            if (tabTylkoPoEdytowalnych && e.KeyCode == Keys.Tab && !e.Control && !e.Alt && PrzejdzDoEdytowalnej(!e.Shift))
+            if (_TabTylkoPoEdytowalnych && e.KeyCode == Keys.Tab && !e.Control && !e.Alt && PrzejdzDoEdytowalnej(!e.Shift))
                 return true;
             return base.ProcessDataGridViewKey(e);
         }

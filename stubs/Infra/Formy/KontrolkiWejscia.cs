@@ -32,7 +32,7 @@ namespace Infra.Formy
         CustomValidationEventArgs IPoleInfra.WalidacjaWlasna() { return null; }
     }
 
-    /// <summary>Number field; Value stays a boxed decimal, _CyfrPoPrzecinku sets the decimal places shown.</summary>
+    /// <summary>Number field; Value stays a boxed decimal rounded to _CyfrPoPrzecinku, the decimal places shown.</summary>
     public class InfraNumericEdit : C1.Win.C1Input.C1NumericEdit, IPoleInfra
     {
         private int cyfrPoPrzecinku = 2;
@@ -49,11 +49,7 @@ namespace Infra.Formy
 
         public override object Value
         {
-            get
-            {
-                object v = base.Value;
-                return v is decimal ? Math.Round((decimal)v, cyfrPoPrzecinku) : v;
-            }
+            get { return Math.Round((decimal)base.Value, cyfrPoPrzecinku); }
             set { base.Value = value; Formatuj(); }
         }
 
@@ -73,14 +69,8 @@ namespace Infra.Formy
         string IPoleInfra.NazwaPola { get { return _NazwaPola; } }
         bool IPoleInfra.Wymagane { get { return _Wymagane; } }
         bool IPoleInfra.Puste { get { return Text.Trim().Length == 0; } }
-        string IPoleInfra.KomunikatWymagane { get { return "Pole '" + _NazwaPola + "' jest wymagane."; } }
-        CustomValidationEventArgs IPoleInfra.WalidacjaWlasna()
-        {
-            if (_CustomValidation == null) return null;
-            var args = new CustomValidationEventArgs();
-            _CustomValidation(this, args);
-            return args;
-        }
+        string IPoleInfra.KomunikatWymagane { get { return InfraFormExtender.Wymagane(_NazwaPola); } }
+        CustomValidationEventArgs IPoleInfra.WalidacjaWlasna() { return InfraFormExtender.Wywolaj(_CustomValidation, this); }
     }
 
     /// <summary>Date or time field whose Value is a DateTime (DateTime.MinValue while the field is empty).</summary>
@@ -99,14 +89,8 @@ namespace Infra.Formy
         string IPoleInfra.NazwaPola { get { return _NazwaPola; } }
         bool IPoleInfra.Wymagane { get { return _Wymagane; } }
         bool IPoleInfra.Puste { get { return ValueIsDbNull; } }
-        string IPoleInfra.KomunikatWymagane { get { return "Pole '" + _NazwaPola + "' jest wymagane."; } }
-        CustomValidationEventArgs IPoleInfra.WalidacjaWlasna()
-        {
-            if (_CustomValidation == null) return null;
-            var args = new CustomValidationEventArgs();
-            _CustomValidation(this, args);
-            return args;
-        }
+        string IPoleInfra.KomunikatWymagane { get { return InfraFormExtender.Wymagane(_NazwaPola); } }
+        CustomValidationEventArgs IPoleInfra.WalidacjaWlasna() { return InfraFormExtender.Wywolaj(_CustomValidation, this); }
     }
 
     /// <summary>
@@ -180,7 +164,7 @@ namespace Infra.Formy
         string IPoleInfra.NazwaPola { get { return _NazwaPola; } }
         bool IPoleInfra.Wymagane { get { return _Wymagane; } }
         bool IPoleInfra.Puste { get { return SelectedIndex <= _PierwszaWartosc; } }
-        string IPoleInfra.KomunikatWymagane { get { return "Pole '" + _NazwaPola + "' jest wymagane."; } }
+        string IPoleInfra.KomunikatWymagane { get { return InfraFormExtender.Wymagane(_NazwaPola); } }
         CustomValidationEventArgs IPoleInfra.WalidacjaWlasna() { return null; }
     }
 
@@ -202,7 +186,7 @@ namespace Infra.Formy
         string IPoleInfra.NazwaPola { get { return _NazwaPola; } }
         bool IPoleInfra.Wymagane { get { return _Wymagane; } }
         bool IPoleInfra.Puste { get { return SelectedIndex <= _PierwszaWartosc; } }
-        string IPoleInfra.KomunikatWymagane { get { return "Pole '" + _NazwaPola + "' jest wymagane."; } }
+        string IPoleInfra.KomunikatWymagane { get { return InfraFormExtender.Wymagane(_NazwaPola); } }
         CustomValidationEventArgs IPoleInfra.WalidacjaWlasna() { return null; }
     }
 }

@@ -47,7 +47,6 @@ namespace Infra.Formy.RaportPostepuBGW
         public void RaportKoniecPracyEx()
         {
             SprawdzAnulowanie();
-            wykonano = krokow;
             if (WorkerReportsProgress) ReportProgress(100, wiadomosc);
         }
 
@@ -146,14 +145,7 @@ namespace Infra.Formy
             string wiadomosc = e.UserState as string;
             if (wiadomosc == null && InformacjaFormat == null)
                 return;
-            try
-            {
-                lblInformacja.Text = InformacjaFormat == null ? wiadomosc : string.Format(InformacjaFormat, wiadomosc, e.ProgressPercentage);
-            }
-            catch (FormatException)
-            {
-                lblInformacja.Text = wiadomosc;
-            }
+            lblInformacja.Text = InformacjaFormat == null ? wiadomosc : string.Format(InformacjaFormat, wiadomosc, e.ProgressPercentage);
         }
 
         private void PracaRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

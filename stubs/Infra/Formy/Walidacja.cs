@@ -23,8 +23,6 @@ namespace Infra.Formy
         internal static readonly ConditionalWeakTable<Control, KomponentDoWalidacji> Rejestr = new ConditionalWeakTable<Control, KomponentDoWalidacji>();
         private Control kontrolka;
 
-        public KomponentDoWalidacji() { }
-
         public KomponentDoWalidacji(IContainer container)
         {
             if (container != null) container.Add(this);
@@ -51,10 +49,9 @@ namespace Infra.Formy
 
         internal string Sprawdz()
         {
-            var args = new CustomValidationEventArgs();
-            if (_WymaganeValidation != null) _WymaganeValidation(this, args);
-            if (!args.CriticalError) return null;
-            return args.ErrorMessage ?? ("Pole '" + _NazwaKontrolki + "' jest wymagane.");
+            CustomValidationEventArgs args = InfraFormExtender.Wywolaj(_WymaganeValidation, this);
+            if (args == null || !args.CriticalError) return null;
+            return args.ErrorMessage ?? InfraFormExtender.Wymagane(_NazwaKontrolki);
         }
     }
 
@@ -66,7 +63,7 @@ namespace Infra.Formy
     {
         private static readonly ConditionalWeakTable<Form, ErrorProvider> znaczniki = new ConditionalWeakTable<Form, ErrorProvider>();
 
-        public InfraFormExtender()
+        private InfraFormExtender()
         {
             ForeColor = Color.Firebrick;
             TabStop = false;
@@ -182,6 +179,21 @@ namespace Infra.Formy
             if (KomponentDoWalidacji.Rejestr.TryGetValue(c, out komponent))
                 return komponent.Sprawdz();
             return null;
+        }
+
+        /// <summary>The message of a required field left empty.</summary>
+        internal static string Wymagane(string nazwaPola)
+        {
+            return "Pole '" + nazwaPola + "' jest wymagane.";
+        }
+
+        /// <summary>Raises a custom rule; null when there is none.</summary>
+        internal static CustomValidationEventArgs Wywolaj(ValidateControl regula, object nadawca)
+        {
+            if (regula == null) return null;
+            var args = new CustomValidationEventArgs();
+            regula(nadawca, args);
+            return args;
         }
 
         private static bool MaReguly(Control c)

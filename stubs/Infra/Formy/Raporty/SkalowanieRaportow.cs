@@ -63,16 +63,11 @@ namespace Infra.Formy
         }
     }
 
-    /// <summary>Keeps a report together with the scaling used for it while it is previewed.</summary>
+    /// <summary>Automatic scaling of a previewed report; the stand-in leaves the report as it is.</summary>
     public class AutomatyczneSkalowanie
     {
-        private readonly C1Report raport;
-        private readonly ISkalowanieRaportow skalowanie;
-
         public AutomatyczneSkalowanie(C1Report raport, ISkalowanieRaportow skalowanie)
         {
-            this.raport = raport;
-            this.skalowanie = skalowanie;
         }
     }
 }
