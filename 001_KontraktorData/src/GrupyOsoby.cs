@@ -74,25 +74,13 @@ namespace Kontraktor.Data
         }
 
         /// <summary>
-        /// Usuwa przynależności do wszystkich grup zlecenia (przed usunięciem grup).
+        /// Usuwa przynależności do wszystkich grup zlecenia (przed usunięciem grup). Zapytanie bez złączenia działa
+        /// tak samo na bazie demonstracyjnej, więc trybDemo go nie zmienia.
         /// </summary>
         public static void UsunWszystkoDlaZlecenia(string idZlecenia, bool trybDemo)
         {
-            string q;
-            if (trybDemo)
-            {
-                q = @"DELETE FROM GrupyOsoby
-WHERE   GrupyOsoby.IDGrupy IN (SELECT Grupy.ID FROM Grupy WHERE Grupy.IdZlecenia = @0)";
-                baza.PolBezW(q, idZlecenia, DbType.AnsiString, idZlecenia.Length);
-                return;
-            }
-
-            q = @"DELETE GrupyOsoby
-FROM    GrupyOsoby
-INNER JOIN Grupy
-    ON  GrupyOsoby.IDGrupy = Grupy.ID
-WHERE   Grupy.IdZlecenia = @0";
-            baza.PolBezW(q, idZlecenia, DbType.AnsiString, idZlecenia.Length);
+            baza.PolBezW("DELETE FROM GrupyOsoby WHERE GrupyOsoby.IDGrupy IN (SELECT Grupy.ID FROM Grupy WHERE Grupy.IdZlecenia = @0)",
+                idZlecenia, DbType.AnsiString, idZlecenia.Length);
         }
         #endregion
 

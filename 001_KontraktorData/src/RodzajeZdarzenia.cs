@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Infra.Bazy;
 using System.Data;
 using Infra.Standardy;
@@ -100,7 +101,7 @@ namespace Kontraktor.Data
         public bool Dopisz(string idZlecenia)
         {
             baza.PolBezW("insert into RodzajeZdarzenia(" + Kolumny + ", IDZlecenia) values (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10)",
-                Parametry(idZlecenia));
+                Parametry().Concat(new object[] { (object)idZlecenia ?? DBNull.Value, DbType.AnsiString, idZlecenia?.Length ?? 1 }).ToArray());
             return true;
         }
 
@@ -120,9 +121,9 @@ namespace Kontraktor.Data
         #endregion
 
         #region Inne metody
-        private object[] Parametry(params object[] dodatkowe)
+        private object[] Parametry()
         {
-            object[] p = new object[] {
+            return new object[] {
                 (object)iD ?? DBNull.Value, DbType.AnsiString, iD?.Length ?? 1,
                 (object)nazwa ?? DBNull.Value, DbType.String, nazwa?.Length ?? 1,
                 (object)opis ?? DBNull.Value, DbType.String, opis?.Length ?? 1,
@@ -133,14 +134,6 @@ namespace Kontraktor.Data
                 (object)wczytajTrenera ?? true, DbType.Boolean, 1,
                 (object)wczytajMiejsce ?? true, DbType.Boolean, 1,
                 (object)wczytajGodzine ?? true, DbType.Boolean, 1 };
-            foreach (object d in dodatkowe)
-            {
-                Array.Resize(ref p, p.Length + 3);
-                p[p.Length - 3] = d ?? DBNull.Value;
-                p[p.Length - 2] = DbType.AnsiString;
-                p[p.Length - 1] = (d as string)?.Length ?? 1;
-            }
-            return p;
         }
 
         public static RodzajeZdarzenia DataRow2RodzajeZdarzenia(DataRow dr)

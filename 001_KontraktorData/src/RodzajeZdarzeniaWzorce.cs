@@ -100,9 +100,9 @@ namespace Kontraktor.Data
         #endregion
 
         #region Inne metody
-        private object[] Parametry(params object[] dodatkowe)
+        private object[] Parametry()
         {
-            object[] p = new object[] {
+            return new object[] {
                 (object)iD ?? DBNull.Value, DbType.AnsiString, iD?.Length ?? 1,
                 (object)nazwa ?? DBNull.Value, DbType.String, nazwa?.Length ?? 1,
                 (object)opis ?? DBNull.Value, DbType.String, opis?.Length ?? 1,
@@ -113,14 +113,6 @@ namespace Kontraktor.Data
                 (object)wczytajTrenera ?? true, DbType.Boolean, 1,
                 (object)wczytajMiejsce ?? true, DbType.Boolean, 1,
                 (object)wczytajGodzine ?? true, DbType.Boolean, 1 };
-            foreach (object d in dodatkowe)
-            {
-                Array.Resize(ref p, p.Length + 3);
-                p[p.Length - 3] = d ?? DBNull.Value;
-                p[p.Length - 2] = DbType.AnsiString;
-                p[p.Length - 1] = (d as string)?.Length ?? 1;
-            }
-            return p;
         }
 
         public static RodzajeZdarzeniaWzorce DataRow2RodzajeZdarzeniaWzorce(DataRow dr)

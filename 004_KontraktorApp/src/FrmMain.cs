@@ -189,7 +189,7 @@ namespace Kontraktor.App
                         // informuję użytkownika, że powinny być dostępne zlecenia w bazie danych
                         var instytucja = cntrlInstytucje.DajInstytucjeWlasna();
                         // rodzaj holds a single character, compared with the first character of
-                        // the institution kind code. An agency cannot import a contract here, so
+                        // the institution kind code. A labour office cannot import a contract here, so
                         // without contracts it closes; other institutions get the import dialog.
                         if (instytucja.rodzaj == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])
                         {
@@ -255,7 +255,7 @@ namespace Kontraktor.App
                 {
                     var cntrlInstytucje = new CntrlInstytucje(MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
                     var instytucja = cntrlInstytucje.DajInstytucjeWlasna();
-                    // The agency loses the office-side items: contract import, groups, event
+                    // A labour office loses the agency-side items: contract import, groups, event
                     // registration and attendance. Other institutions lose contract export and
                     // import of agency data.
                     if (instytucja != null && instytucja.rodzaj.Value == RodzajInstytucjiRozszerzenia.DajKod(RodzajInstytucjiEnum.URZĄD_PRACY)[0])

@@ -25,11 +25,6 @@ namespace Kontraktor.Logika.SchematBazyDanych
             baza = FabrykaDostepu.DajDostepBd(connectionString);
         }
 
-        public CntrlSchematBazyDanych(DostepBd baza)
-        {
-            this.baza = baza;
-        }
-
         public bool CzyWersjaAktualna()
         {
             return DajWersjeBazy() == DajSkrypty().Keys.Max();

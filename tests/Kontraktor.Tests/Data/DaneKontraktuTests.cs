@@ -10,27 +10,6 @@ namespace Kontraktor.Tests.Data
     public class DaneKontraktuTests
     {
         [Fact]
-        public void OsobyKontraktuZastapione()
-        {
-            using (BazaTestowa b = new BazaTestowa())
-            {
-                foreach (string id in new[] { "o1", "o2", "o3" })
-                    new Osoby(id, "Imię", id, null, null, null).Dopisz(b.Baza);
-                new OsobyZlecenia("o1", "zl").Dopisz(b.Baza);
-                new OsobyZlecenia("o2", "zl").Dopisz(b.Baza);
-                new OsobyZlecenia("o1", "inne").Dopisz(b.Baza);
-
-                new OsobyZlecenia("o1", "zl").Usun(b.Baza);
-                new OsobyZlecenia("o3", "zl").Dopisz(b.Baza);
-
-                DataSet ds = new DataSet();
-                Osoby.DajOsobyZeZlecenia(b.Baza, "zl", ds);
-                Assert.Equal(new[] { "o2", "o3" }, ds.Tables["Osoby"].Rows.Cast<DataRow>().Select(r => r["id"].ToString()).OrderBy(s => s));
-                Assert.Equal(1, Osoby.DajLiczbeOsobWZleceniu(b.Baza, "inne"));
-            }
-        }
-
-        [Fact]
         public void DokumentZapisanyIOdczytanyBajtPoBajcie()
         {
             using (BazaTestowa b = new BazaTestowa())

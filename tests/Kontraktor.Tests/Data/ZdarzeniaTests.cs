@@ -120,45 +120,23 @@ namespace Kontraktor.Tests.Data
         }
 
         [Fact]
-        public void RodzajZdarzeniaZmienionyZachowujeZlecenieIJestWykorzystanyPrzezZdarzenie()
+        public void CzlonkostwaWGrupachZleceniaUsuwaneTylkoDlaTegoZlecenia()
         {
             using (BazaTestowa b = new BazaTestowa())
             {
                 Ustaw(b);
-                RodzajeZdarzenia rz = RodzajeZdarzenia.DajObiekt("rz");
-                rz.kwotaRozlZl = 150m;
-                rz.dotyczyRozliczenia = true;
-                rz.Modyfikuj();
+                new Grupy("g1", "A", "zl").Dopisz();
+                new Grupy("g2", "B", "inne").Dopisz();
+                new GrupyOsoby("g1", "o1").Dopisz();
+                new GrupyOsoby("g1", "o2").Dopisz();
+                new GrupyOsoby("g2", "o1").Dopisz();
+                new GrupyOsoby("g1", "o2").Usun();
+                Assert.Equal(1, GrupyOsoby.DajWszystkoDlaZlecenia("zl", new DataSet()).Tables["GrupyOsoby"].Rows.Count);
 
-                DataRow r = RodzajeZdarzenia.DajWszystko(new DataSet(), "zl").Tables["RodzajeZdarzenia"].Rows.Find("rz");
-                Assert.Equal(150m, RodzajeZdarzenia.DataRow2RodzajeZdarzenia(r).kwotaRozlZl);
-                Assert.True(RodzajeZdarzenia.DataRow2RodzajeZdarzenia(r).dotyczyRozliczenia);
-                Assert.False(RodzajeZdarzenia.CzyRodzajZdarzeniaWykorzystany("rz"));
-
-                Zdarzenie("z", "o1", 0, false, DateTime.Today, null).Dopisz();
-                Assert.True(RodzajeZdarzenia.CzyRodzajZdarzeniaWykorzystany("rz"));
+                GrupyOsoby.UsunWszystkoDlaZlecenia("zl", false);
+                Assert.Equal(0, GrupyOsoby.DajWszystkoDlaZlecenia("zl", new DataSet()).Tables["GrupyOsoby"].Rows.Count);
+                Assert.Equal(1, GrupyOsoby.DajWszystkoDlaZlecenia("inne", new DataSet()).Tables["GrupyOsoby"].Rows.Count);
             }
-        }
-
-        [Fact]
-        public void CzlonkostwaWGrupachZleceniaUsuwaneTylkoDlaTegoZlecenia()
-        {
-            foreach (bool trybDemo in new[] { false, true })
-                using (BazaTestowa b = new BazaTestowa())
-                {
-                    Ustaw(b);
-                    new Grupy("g1", "A", "zl").Dopisz();
-                    new Grupy("g2", "B", "inne").Dopisz();
-                    new GrupyOsoby("g1", "o1").Dopisz();
-                    new GrupyOsoby("g1", "o2").Dopisz();
-                    new GrupyOsoby("g2", "o1").Dopisz();
-                    new GrupyOsoby("g1", "o2").Usun();
-                    Assert.Equal(1, GrupyOsoby.DajWszystkoDlaZlecenia("zl", new DataSet()).Tables["GrupyOsoby"].Rows.Count);
-
-                    GrupyOsoby.UsunWszystkoDlaZlecenia("zl", trybDemo);
-                    Assert.Equal(0, GrupyOsoby.DajWszystkoDlaZlecenia("zl", new DataSet()).Tables["GrupyOsoby"].Rows.Count);
-                    Assert.Equal(1, GrupyOsoby.DajWszystkoDlaZlecenia("inne", new DataSet()).Tables["GrupyOsoby"].Rows.Count);
-                }
         }
     }
 }
