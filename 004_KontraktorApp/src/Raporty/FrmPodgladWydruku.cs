@@ -6,7 +6,6 @@ using C1.Win.C1Preview;
 using C1.Win.C1Report;
 using Infra;
 using Infra.Formy;
-using Infra.Logika;
 using Kontraktor.App.Properties;
 using ToolStrip = System.Windows.Forms.ToolStrip;
 

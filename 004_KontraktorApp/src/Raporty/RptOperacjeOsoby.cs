@@ -1,18 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1Report;
-using Infra.KomunikatyWeWy.Komunikaty;
-using Infra.KomunikatyWeWy;
 using Infra.Formy;
 using Kontraktor.Logika;
 using Kontraktor.Logika.AudytOperacji;
-using Kontraktor.Logika.DaneBazowe;
 using Kontraktor.Logika.Instytucje;
 using Kontraktor.Logika.Osoby;
-using Kontraktor.Logika.Cez;
-using Kontraktor.Logika.Powiaty;
-using Kontraktor.Logika.Dodatki;
-using Kontraktor.Logika.Uczestnictwa;
 using Kontraktor.Data;
 
 

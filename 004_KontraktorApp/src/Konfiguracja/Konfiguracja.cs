@@ -1,0 +1,24 @@
+using System;
+
+namespace Kontraktor.App.Konfiguracja
+{
+    /// <summary>
+    /// Ustawienia programu, czytane i zapisywane przez MenedzerKonfiguracji
+    /// </summary>
+    public class Konfiguracja : ICloneable
+    {
+        /// <summary>
+        /// Czy program pracuje na kopii bazy demonstracyjnej
+        /// </summary>
+        public static bool TrybDemo { get; set; }
+
+        public string ConnectionString { get; set; }
+
+        public string SciezkaInstalatoraAktualizacjiProgramu { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+    }
+}
