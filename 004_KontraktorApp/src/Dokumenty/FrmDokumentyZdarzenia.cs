@@ -94,13 +94,22 @@ namespace Kontraktor.App.Dokumenty
             // stay alongside the new ones. The position was saved by Id, so the selection follows
             // the same document even if row order changes.
             ds.Clear();
-            cntrlDokumenty.DajDokumentyZdarzenia(this.zdarzenie, ds, Konfiguracja.Konfiguracja.TrybDemo);
+            WczytajDokumenty(cntrlDokumenty, ds);
 
             // Przywrócenie pozycji.
             dg._PrzywrocPozycjeSiatki(pozycja);
             // Buttons are recomputed after every reload, so an empty list leaves Pokaz and Zapisz
             // disabled.
             WlaczWylaczPrzyciski();
+        }
+
+
+        /// <summary>
+        /// Wczytuje dokumenty zdarzenia; FrmDokumentyOsoby i FrmDokumentyZlecenia wczytują swoje.
+        /// </summary>
+        protected virtual void WczytajDokumenty(Logika.Dokumenty.CntrlDokumenty cntrlDokumenty, Logika.Dokumenty.DSDokumenty ds)
+        {
+            cntrlDokumenty.DajDokumentyZdarzenia(this.zdarzenie, ds, Konfiguracja.Konfiguracja.TrybDemo);
         }
 
 
@@ -180,6 +189,9 @@ namespace Kontraktor.App.Dokumenty
             // Institution settings are applied once, before the first load. Loading also sets the
             // state of the Pokaz and Zapisz buttons.
             UstawFormeRodzajInstytucji();
+            // Without an event (documents of a person or of the contract) there is nothing to attach a file to.
+            if (this.zdarzenie == null)
+                btnDopisz.Visible = false;
             OdswiezDane();
         }
 
