@@ -14,6 +14,7 @@ namespace Kontraktor.Tests
     /// </summary>
     public sealed class Okna : IDisposable
     {
+        private static readonly FieldInfo Pokazany = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
         private readonly Timer timer = new Timer { Interval = 50 };
         private readonly List<KeyValuePair<Type, Action<Form>>> oczekiwane = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly HashSet<Form> obsluzone = new HashSet<Form>();
@@ -36,6 +37,24 @@ namespace Kontraktor.Tests
         {
             oczekiwane.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => akcja((T)f)));
             return this;
+        }
+
+        /// <summary>The next file dialog (open or save) is answered with this path.</summary>
+        public Okna Plik(string sciezka)
+        {
+            Type okno = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            oczekiwane.Add(new KeyValuePair<Type, Action<Form>>(okno, f =>
+            {
+                object dialog = okno.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((Control)PoleDialogu(dialog, "fileNameComboBox")).Text = sciezka;
+                ((Button)PoleDialogu(dialog, "openSaveButton")).PerformClick();
+            }));
+            return this;
+        }
+
+        private static object PoleDialogu(object dialog, string nazwa)
+        {
+            return typeof(FileDialog).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
         }
 
         private void Obsluz()
@@ -63,6 +82,10 @@ namespace Kontraktor.Tests
                 var raz = new Timer { Interval = 1 };
                 raz.Tick += (s, e) =>
                 {
+                    // Act once the form is fully shown: Mono sets shown_raised after the Shown handlers,
+                    // which may still be loading data (under a progress dialog).
+                    if (f.Visible && !(bool)Pokazany.GetValue(f))
+                        return;
                     raz.Dispose();
                     try
                     {

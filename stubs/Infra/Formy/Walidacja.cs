@@ -145,7 +145,8 @@ namespace Infra.Formy
             var kontrolki = new List<Control>(WszystkieKontrolki(form));
             foreach (Control c in kontrolki)
             {
-                if (!MaReguly(c)) continue;
+                // A disabled field (also one in a disabled panel) is not checked.
+                if (!MaReguly(c) || !c.Enabled) continue;
                 string blad = SprawdzKontrolke(c);
                 znacznik.SetError(c, blad ?? "");
                 if (blad == null) continue;

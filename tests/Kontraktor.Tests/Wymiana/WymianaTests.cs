@@ -34,11 +34,11 @@ namespace Kontraktor.Tests.Wymiana
             "<Osoba><IdWSystDziedzinowym>S2</IdWSystDziedzinowym><Nazwisko>Nowak</Nazwisko><ImiePierwsze>Anna</ImiePierwsze>" +
             "<Pesel>85020254321</Pesel><Adres><RodzajAdresu>stały</RodzajAdresu></Adres></Osoba></Obiekty></Dane>";
 
-        private readonly BazaTestowa pup = new BazaTestowa();
-        private readonly BazaTestowa agencja = new BazaTestowa();
-        private readonly D.Uzytkownicy opPup = new D.Uzytkownicy("op-p", "pup-1", "jan", "h", "Jan", "Urzędnik", '1', true, null, false, 0, null);
-        private readonly D.Uzytkownicy opAgencji = new D.Uzytkownicy("op-a", "ag-1", "ewa", "h", "Ewa", "Doradca", '1', true, null, false, 0, null);
-        private string[] idOsob;
+        internal readonly BazaTestowa pup = new BazaTestowa();
+        internal readonly BazaTestowa agencja = new BazaTestowa();
+        internal readonly D.Uzytkownicy opPup = new D.Uzytkownicy("op-p", "pup-1", "jan", "h", "Jan", "Urzędnik", '1', true, null, false, 0, null);
+        internal readonly D.Uzytkownicy opAgencji = new D.Uzytkownicy("op-a", "ag-1", "ewa", "h", "Ewa", "Doradca", '1', true, null, false, 0, null);
+        internal string[] idOsob;
 
         public WymianaTests()
         {
@@ -164,7 +164,7 @@ namespace Kontraktor.Tests.Wymiana
         /// <summary>
         /// PUP: osoby z wyciągu Syriusza, kontrakt z agencją ag-p, rodzaj zdarzenia ze szczegółem; zwraca eksport kontraktu.
         /// </summary>
-        private XmlDocument PrzygotujKontraktWPup()
+        internal XmlDocument PrzygotujKontraktWPup()
         {
             new CntrlKryteriaSelekcjiSyriusz(pup.ConnectionString).ZapiszMetodeSelekcji(opPup, MetodaSelekcjiOsobEnum.WSZYSTKIE);
             var xml = new XmlDocument();
@@ -188,7 +188,7 @@ namespace Kontraktor.Tests.Wymiana
         /// <summary>
         /// Agencja: grupa z osobą, zdarzenie osoby z wartością szczegółu, dokument zdarzenia (z późniejszą zmianą opisu).
         /// </summary>
-        private string ZarejestrujWAgencji()
+        internal string ZarejestrujWAgencji()
         {
             new CntrlGrupy(agencja.ConnectionString);
             new D.Grupy("gr-1", "Grupa A", "zl-1").Dopisz();
@@ -217,7 +217,7 @@ namespace Kontraktor.Tests.Wymiana
             return Plik(xml.OuterXml);
         }
 
-        private static PlikWymiany Plik(string xml)
+        internal static PlikWymiany Plik(string xml)
         {
             return new PlikWymiany { Dane = Encoding.UTF8.GetBytes(xml) };
         }
