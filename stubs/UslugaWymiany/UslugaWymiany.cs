@@ -12,6 +12,8 @@ using Kontraktor.KontraktorWSProxy.KontraktorWS;
 
 namespace Kontraktor.UslugaWymiany
 {
+    // IncludeExceptionDetailInFaults: Mono passes a FaultException's text (e.g. the refusal of a wrong password)
+    // to the client only with it.
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false, IncludeExceptionDetailInFaults = true)]
     public class UslugaWymiany : IKontraktorWymiana
     {

@@ -69,7 +69,7 @@ namespace Kontraktor.App.WymianaDanych
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(574, 220);
+            this.panel1.Size = new System.Drawing.Size(574, 246);
             this.panel1.TabIndex = 0;
             // 
             // lblPytanie
@@ -183,7 +183,7 @@ namespace Kontraktor.App.WymianaDanych
             this.panel2.Controls.Add(this.btnOK);
             this.panel2.Controls.Add(this.infraFormExtender1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel2.Location = new System.Drawing.Point(0, 220);
+            this.panel2.Location = new System.Drawing.Point(0, 246);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(574, 36);
             this.panel2.TabIndex = 1;
@@ -229,7 +229,7 @@ namespace Kontraktor.App.WymianaDanych
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnAnuluj;
-            this.ClientSize = new System.Drawing.Size(574, 256);
+            this.ClientSize = new System.Drawing.Size(574, 282);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -60,7 +60,7 @@ namespace Kontraktor.App.Zlecenia
             // 
             this.lblInformacja.AutoSize = true;
             this.lblInformacja.Location = new System.Drawing.Point(12, 12);
-            this.lblInformacja.Text = "Proszę wybrać grupy danych z systemu Syriusz i osoby, których dane zostaną wyeksportowane do agencji zatrudnienia.";
+            this.lblInformacja.Text = "Proszę wybrać grupy danych z systemu Syriusz i osoby, których dane otrzyma agencja zatrudnienia.";
             this.lblInformacja.Name = "lblInformacja";
             this.lblInformacja.TabIndex = 0;
             // 
