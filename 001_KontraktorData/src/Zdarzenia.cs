@@ -270,6 +270,21 @@ ORDER BY Z.Data, RZS.Nazwa";
         }
 
         /// <summary>
+        /// Zapis obecności osoby na jednym wystąpieniu zdarzenia (osoba, numer kolumny).
+        /// </summary>
+        public bool ZapiszObecnosc()
+        {
+            dataCzasZmiany = DateTime.Now;
+            baza.PolBezW("update Zdarzenia set Obecnosc=@0, DataCzasZmiany=@1 where ID=@2 AND IDOsoby=@3 AND NumKol=@4",
+                (object)obecnosc ?? false, DbType.Boolean, 1,
+                dataCzasZmiany, DbType.DateTime, 8,
+                (object)iD ?? DBNull.Value, DbType.AnsiString, iD?.Length ?? 1,
+                (object)iDOsoby ?? DBNull.Value, DbType.AnsiString, iDOsoby?.Length ?? 1,
+                (object)numKol ?? DBNull.Value, DbType.Int32, 4);
+            return true;
+        }
+
+        /// <summary>
         /// Osoba przestaje należeć do grupy: jej zdarzenia w zleceniu tracą powiązanie z grupą.
         /// </summary>
         public static void UsunGrupeZeZdarzen(string idZlecenia, string idOsoby)

@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infra.Formy;
+using Kontraktor.App;
+using Kontraktor.App.Grupy;
+using Kontraktor.App.Osoby;
+using Kontraktor.App.Zdarzenia;
+using Kontraktor.Data;
+using Kontraktor.Logika.Grupy;
+using Kontraktor.Logika.Osoby;
+using Kontraktor.Logika.Zdarzenia;
+using Xunit;
+
+namespace Kontraktor.Tests.App
+{
+    [Collection("Baza statyczna")]
+    public class OsobyIZdarzeniaTests
+    {
+        private static T Pole<T>(Form f, string nazwa) where T : Control
+        {
+            return (T)f.Controls.Find(nazwa, true)[0];
+        }
+
+        private static void Klik(Form f, string nazwa)
+        {
+            Pole<Button>(f, nazwa).PerformClick();
+        }
+
+        private static int Wiersze(InfraFlexGrid dg)
+        {
+            return dg.Rows.Count - dg.Rows.Fixed;
+        }
+
+        /// <summary>
+        /// Kontrakt "zl" PUP-u i agencji z osobami o1..o3; własna instytucja to PUP albo agencja; zalogowany operator i wybrany kontrakt jak w FrmMain.
+        /// </summary>
+        private static void Kontrakt(BazaTestowa b, bool pup)
+        {
+            new Instytucje("pup", "PUP", null, 'P', pup, null, null).Dopisz(b.Baza);
+            new Instytucje("ag", "Agencja", null, 'A', !pup, null, null).Dopisz(b.Baza);
+            new Zlecenia("zl", "Kontrakt", "U/1", null, null, null, "pup", "ag", null).Dopisz(b.Baza);
+            foreach (string o in new[] { "o1", "o2", "o3" })
+            {
+                new Osoby(o, "Imie" + o, "Nazwisko" + o, "8001010000" + o[1], null, "pup").Dopisz(b.Baza);
+                new OsobyZlecenia(o, "zl").Dopisz(b.Baza);
+            }
+            Okna.UstawPolaczenie(b.ConnectionString);
+            Aplikacja.WybraneZlecenie = "zl";
+            Aplikacja.ZalogowanyUzytkownik = new Uzytkownicy("op", pup ? "pup" : "ag", "jan", "", "Jan", "Nowak", '1', true, null, false, 0, null);
+        }
+
+        /// <summary>
+        /// Grupa g1 z członkiem o1 i zdarzenie tej grupy z1 (z wartością pola) dla o1.
+        /// </summary>
+        private static void GrupaZeZdarzeniem(BazaTestowa b)
+        {
+            var c = new CntrlGrupy(b.ConnectionString);
+            new Grupy("g1", "Grupa 1", "zl").Dopisz();
+            c.DopiszOsobeDoGrupy(new GrupyOsoby("g1", "o1"), null, false, "g1", "zl");
+            new Zdarzenia("z1", "o1", 0, "rz", "Trener", false, null, null, "Sala", "Szkolenie", null, "zl", new DateTime(2024, 3, 5), "g1", false, DateTime.Now).Dopisz();
+            new ZdarzeniaWartosci(Guid.NewGuid().ToString(), "z1", "o1", 0, "rz", "s1", "BHP").Dopisz();
+        }
+
+        [Fact]
+        public void DaneOsobyOtwarteZListyKasujaZnacznikNowychDanych()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, true);
+                new DaneOsobySyriusz(null, "o1", "DZIALALNOSC_LICZBA", "1", false, "DZIALALNOSC", 0, "pup", "zl").Dopisz(b.Baza);
+                new DaneOsobySyriusz(null, "o1", "DZIALALNOSC_NAZWA", "Sklep", false, "DZIALALNOSC", 0, "pup", "zl").Dopisz(b.Baza);
+                new CntrlZdarzenia(b.ConnectionString);
+                new Zdarzenia("z1", "o1", 0, "rz", null, false, null, null, null, "Porada", null, "zl", DateTime.Today, null, false, DateTime.Now).Dopisz();
+                Func<Form, bool> noweDane = f => Pole<InfraFlexGrid>(f, "dg").Rows.Cast<C1.Win.C1FlexGrid.Row>()
+                    .Where(r => r.DataSource != null).Select(r => ((DataRowView)r.DataSource).Row).Single(r => (string)r["Id"] == "o1").Field<bool>("NoweDane");
+
+                string dzialalnosc = null;
+                okna.Gdy<FrmOsobySzukaj>(lista =>
+                {
+                    Assert.True(noweDane(lista));
+                    Pole<InfraFlexGrid>(lista, "dg")._UstawNaWierszu("Id", "o1");
+                    okna.Gdy<FrmPrzegladanieDanych>(dane =>
+                    {
+                        var dg = Pole<InfraFlexGrid>(dane, "dgDzialalnosc");
+                        dzialalnosc = (string)dg[dg.Rows.Fixed, "DZIALALNOSC_NAZWA"];
+                        dane.Close();
+                    });
+                    Klik(lista, "btnPokaz");
+                    Assert.False(noweDane(lista));
+                    lista.Close();
+                });
+                new FrmOsobySzukaj().PokazOknoListOsob(null);
+
+                Assert.Equal("Sklep", dzialalnosc);
+                var ds = new DSOsoby();
+                new CntrlOsoby(b.ConnectionString).DajOsobyZeZleceniaZInformacjaOZmianach(Aplikacja.ZalogowanyUzytkownik, "zl", ds);
+                DSOsoby.OsobyRow o1 = ds.Osoby.FindById("o1");
+                Assert.Equal(o1.DataCzasDanych, o1.DataCzasWyswietleniaDanychOper);
+                Assert.Equal(1, b.Baza.PolDajInt("select count(*) from AudytOperacji where Akcja = 'Wyświetlenie danych osoby' and PeselOsoby = '80010100001'"));
+            }
+        }
+
+        [Fact]
+        public void CzlonekDopisanyDoGrupyZJejZdarzeniami()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, false);
+                GrupaZeZdarzeniem(b);
+                okna.Gdy<FrmGrupy>(f =>
+                {
+                    Pole<InfraFlexGrid>(f, "dgOsoby")._UstawNaWierszu("Id", "o2");
+                    Pole<CheckBox>(f, "chkPrzepiszZdarzenia").Checked = true;
+                    Klik(f, "btnDodajOsobe");
+                    Assert.Equal(2, Wiersze(Pole<InfraFlexGrid>(f, "dgOsobyWGrupie")));
+                    Klik(f, "btnOK");
+                });
+                new FrmGrupy().ShowDialog();
+
+                Zdarzenia kopia = Zdarzenia.DajObiekt("z1", "o2", 0);
+                Assert.Equal("g1", kopia.idGrupy);
+                Assert.Equal("Szkolenie", kopia.opis);
+                Assert.Equal("BHP", ZdarzeniaWartosci.DajObiekt("z1", "o2", 0, "rz", "s1").wartosc);
+            }
+        }
+
+        [Fact]
+        public void ObecnoscZapisana()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, false);
+                GrupaZeZdarzeniem(b);
+                new Zdarzenia("z1", "o2", 0, "rz", "Trener", false, null, null, "Sala", "Szkolenie", null, "zl", new DateTime(2024, 3, 5), "g1", false, DateTime.Now).Dopisz();
+
+                okna.Gdy<FrmZdarzenia>(f =>
+                {
+                    Pole<InfraFlexGrid>(f, "dgZdarzenia")._UstawNaWierszu("IdOsoby", "o1");
+                    Klik(f, "btnOK");
+                });
+                Zdarzenia zd = new FrmZdarzenia().Wybierz(null);
+                okna.Gdy<FrmObecnosc>(f =>
+                {
+                    var dg = Pole<InfraFlexGrid>(f, "dg");
+                    Assert.Equal(2, Wiersze(dg));
+                    dg._UstawNaWierszu("IdOsoby", "o2");
+                    dg[dg.Row, "Obecnosc"] = true;
+                    Klik(f, "btnOK");
+                });
+                Assert.Equal(DialogResult.OK, new FrmObecnosc(zd).ShowDialog());
+
+                Assert.False(Zdarzenia.DajObiekt("z1", "o1", 0).obecnosc);
+                Assert.True(Zdarzenia.DajObiekt("z1", "o2", 0).obecnosc);
+            }
+        }
+    }
+}
