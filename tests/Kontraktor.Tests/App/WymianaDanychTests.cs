@@ -41,7 +41,7 @@ namespace Kontraktor.Tests.App
         public void PupEksportujeKontraktDoUslugiAAgencjaGoImportuje()
         {
             bazy.PrzygotujKontraktWPup();
-            string adres = UruchomUsluge();
+            string adres = UruchomUsluge(out usluga);
             UstawUsluge(bazy.pup, adres, "pup-ws", "haslo-p");
             UstawUsluge(bazy.agencja, adres, "ag-ws", "haslo-a");
             Zaloguj(bazy.pup, bazy.opPup);
@@ -152,7 +152,7 @@ namespace Kontraktor.Tests.App
         [Fact]
         public void ZleHasloUslugiZgloszoneUzytkownikowi()
         {
-            UstawUsluge(bazy.agencja, UruchomUsluge(), "ag-ws", "zle");
+            UstawUsluge(bazy.agencja, UruchomUsluge(out usluga), "ag-ws", "zle");
             Zaloguj(bazy.agencja, bazy.opAgencji);
             using (var okna = new Okna())
             {
@@ -163,7 +163,7 @@ namespace Kontraktor.Tests.App
         }
 
         /// <summary>Starts the exchange service stand-in on a free port with the mailboxes pup-ws and ag-ws; returns its address.</summary>
-        private string UruchomUsluge()
+        internal static string UruchomUsluge(out ServiceHost usluga)
         {
             string ustawienia = Path.GetTempFileName();
             File.WriteAllText(ustawienia, "pup-ws;haslo-p;PUP Kraków;P\nag-ws;haslo-a;Agencja Praca;A\n");
@@ -175,7 +175,7 @@ namespace Kontraktor.Tests.App
             return adres;
         }
 
-        private static void UstawUsluge(BazaTestowa baza, string adres, string uzytkownik, string haslo)
+        internal static void UstawUsluge(BazaTestowa baza, string adres, string uzytkownik, string haslo)
         {
             var wartosci = new CntrlWartosci(baza.ConnectionString);
             wartosci.ZapiszUslugaWymianyAdres(adres);
