@@ -56,7 +56,10 @@ namespace Infra.Formy
         public void EndInit() { }
     }
 
-    /// <summary>Bar of the four standard buttons OK, Dopisz, Zmień and Usuń; each raises its own click event.</summary>
+    /// <summary>
+    /// Bar of the four standard buttons OK, Dopisz, Zmień and Usuń; each raises its own click event.
+    /// Their ImageList holds the four button images (ImageIndex 0-3), blank here.
+    /// </summary>
     public class InfraForm4Buttons : UserControl
     {
         private readonly Button btnOk = new Button { Text = "&OK" };
@@ -70,6 +73,7 @@ namespace Infra.Formy
             int x = 0;
             foreach (Button b in new[] { btnOk, btnDopisz, btnZmien, btnUsun })
             {
+                obrazy.Images.Add(new Bitmap(16, 16));
                 b.ImageList = obrazy;
                 b.Size = new Size(75, 23);
                 b.Location = new Point(x, 0);

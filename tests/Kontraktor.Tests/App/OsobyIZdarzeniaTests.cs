@@ -10,6 +10,7 @@ using Kontraktor.App.Zdarzenia;
 using Kontraktor.Data;
 using Kontraktor.Logika.Grupy;
 using Kontraktor.Logika.Osoby;
+using Kontraktor.Logika.RodzajeZdarzenia;
 using Kontraktor.Logika.Zdarzenia;
 using Xunit;
 
@@ -100,6 +101,68 @@ namespace Kontraktor.Tests.App
                 DSOsoby.OsobyRow o1 = ds.Osoby.FindById("o1");
                 Assert.Equal(o1.DataCzasDanych, o1.DataCzasWyswietleniaDanychOper);
                 Assert.Equal(1, b.Baza.PolDajInt("select count(*) from AudytOperacji where Akcja = 'Wyświetlenie danych osoby' and PeselOsoby = '80010100001'"));
+            }
+        }
+
+        [Fact]
+        public void ZdarzenieGrupyDocieraDoKazdegoCzlonkaIJestZmienianeIUsuwane()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, false);
+                var grupy = new CntrlGrupy(b.ConnectionString);
+                new Grupy("g1", "Grupa 1", "zl").Dopisz();
+                grupy.DopiszOsobeDoGrupy(new GrupyOsoby("g1", "o1"), null, false, "g1", "zl");
+                grupy.DopiszOsobeDoGrupy(new GrupyOsoby("g1", "o2"), null, false, "g1", "zl");
+                var pola = new DSRodzajeZdarzenia();
+                pola.RodzajeZdarzeniaSzczegoly.AddRodzajeZdarzeniaSzczegolyRow("s1", "rz", "T", "Temat");
+                new CntrlRodzajeZdarzenia(b.ConnectionString).ZapiszRodzajeZdarzenia(pola,
+                    new RodzajeZdarzenia("rz", "Szkolenie", null, false, null, null, false, true, true, true), "zl");
+
+                okna.Gdy<FrmRejestracjaZdarzen>(f =>
+                {
+                    Pole<RadioButton>(f, "rdbGrupa").Checked = true;
+                    okna.Gdy<FrmGrupyS>(g => Klik(g, "btnOK"));
+                    Pole<InfraC1Combo>(f, "cmbGrupy").Controls.OfType<Button>().Single().PerformClick();
+                    Pole<InfraC1Combo>(f, "cmbRodzaj").SelectedValue = "rz";
+                    Pole<InfraDateEdit>(f, "dtpDataZdarzenia").Value = new DateTime(2024, 3, 5);
+                    Pole<Control>(f, "txtOpis").Text = "Szkolenie BHP";
+                    var dg = Pole<InfraFlexGrid>(f, "dgSzczegoly");
+                    dg[dg.Rows.Fixed, "Wartosc"] = "Pierwsza pomoc";
+                    Klik(f, "btnOK");
+                });
+                new FrmRejestracjaZdarzen(null).ShowDialog();
+
+                okna.Gdy<FrmPrzegladarkaZdarzen>(f =>
+                {
+                    var dg = Pole<InfraFlexGrid>(f, "dgZdarzenia");
+                    Assert.Equal(new[] { "o1", "o2" }, Enumerable.Range(dg.Rows.Fixed, Wiersze(dg)).Select(r => (string)dg[r, "IdOsoby"]).OrderBy(o => o));
+                    f.Close();
+                });
+                new FrmPrzegladarkaZdarzen().ShowDialog();
+                string id = b.Baza.PolDajDT_DA("select ID from Zdarzenia where IDOsoby = 'o2'").Rows[0][0].ToString();
+                Assert.Equal("Pierwsza pomoc", ZdarzeniaWartosci.DajObiekt(id, "o2", 0, "rz", "s1").wartosc);
+
+                okna.Gdy<FrmPrzegladanieDanych>(f =>
+                {
+                    var przyciski = Pole<InfraForm4Buttons>(f, "infraForm4Buttons1");
+                    okna.Gdy<FrmRejestracjaZdarzen>(r =>
+                    {
+                        Pole<Control>(r, "txtOpis").Text = "Szkolenie zmienione";
+                        Klik(r, "btnOK");
+                    });
+                    przyciski.BtnZmien.PerformClick();
+                    Assert.Equal("Szkolenie zmienione", Zdarzenia.DajObiekt(id, "o1", 0).opis);
+                    okna.Odpowiedzi.Enqueue(DialogResult.Yes);
+                    okna.Odpowiedzi.Enqueue(DialogResult.Yes);
+                    przyciski.BtnUsun.PerformClick();
+                    Assert.Equal(0, Wiersze(Pole<InfraFlexGrid>(f, "dgZdarzenia")));
+                    f.Close();
+                });
+                new FrmPrzegladanieDanych(Osoby.DajObiekt(b.Baza, "o1")).ShowDialog();
+
+                Assert.Equal(0, b.Baza.PolDajInt("select count(*) from Zdarzenia") + b.Baza.PolDajInt("select count(*) from ZdarzeniaWartosci"));
             }
         }
 
