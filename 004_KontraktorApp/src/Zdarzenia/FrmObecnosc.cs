@@ -46,7 +46,7 @@ namespace Kontraktor.App.Zdarzenia
                     r.EndEdit();
                     if (r.RowState != DataRowState.Modified)
                         continue;
-                    var z = new Data.Zdarzenia { iD = zdarzenie.iD, iDOsoby = (string)r["IdOsoby"], numKol = zdarzenie.numKol, obecnosc = r["Obecnosc"] as bool? ?? false };
+                    var z = new Data.Zdarzenia { iD = zdarzenie.iD, iDOsoby = (string)r["IdOsoby"], numKol = zdarzenie.numKol, obecnosc = Convert.ToBoolean(r["Obecnosc"]) };
                     z.ZapiszObecnosc();
                 }
                 baza.ZamknijTransakcje(true);

@@ -192,6 +192,36 @@ namespace Kontraktor.Tests.App
         }
 
         [Fact]
+        public void GrupaDopisanaZmienionaIUsunietaAWykorzystanaZostaje()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, false);
+                GrupaZeZdarzeniem(b);
+                string nazwa = null;
+                okna.Gdy<FrmGrupy>(f =>
+                {
+                    Pole<TextBox>(f, "txtNazwa").Text = "Nowa";
+                    Klik(f, "btnDopisz");
+                    Pole<TextBox>(f, "txtNazwa").Text = "Druga";
+                    Klik(f, "btnZmien");
+                    nazwa = b.Baza.PolDajDT_DA("select Nazwa from Grupy where ID <> 'g1'").Rows[0][0].ToString();
+                    okna.Odpowiedzi.Enqueue(DialogResult.Yes);
+                    Klik(f, "btnUsun");
+                    Pole<InfraFlexGrid>(f, "dgGrupy")._UstawNaWierszu("ID", "g1");
+                    Klik(f, "btnUsun");
+                    Klik(f, "btnOK");
+                });
+                new FrmGrupy().ShowDialog();
+
+                Assert.Equal("Druga", nazwa);
+                Assert.Contains(okna.Komunikaty, k => k.Contains("wykorzystana"));
+                Assert.Equal("g1", b.Baza.PolDajDT_DA("select ID from Grupy").Rows.Cast<DataRow>().Single()[0]);
+            }
+        }
+
+        [Fact]
         public void ObecnoscZapisana()
         {
             using (var b = new BazaTestowa())
