@@ -70,12 +70,14 @@ namespace Infra.Formy
             int x = 0;
             foreach (Button b in new[] { btnOk, btnDopisz, btnZmien, btnUsun })
             {
+                obrazy.Images.Add(new Bitmap(16, 16)); // blank images for the ImageIndex 0-3 the forms set (Mono throws on a missing one)
                 b.ImageList = obrazy;
                 b.Size = new Size(75, 23);
                 b.Location = new Point(x, 0);
                 x += 81;
                 Controls.Add(b);
             }
+            Size = new Size(252, 24); // the size the forms lay out their bottom-right anchored buttons in
             btnOk.Click += (s, e) => { if (OkClick != null) OkClick(this, e); };
             btnDopisz.Click += (s, e) => { if (DopiszClick != null) DopiszClick(this, e); };
             btnZmien.Click += (s, e) => { if (ZmienClick != null) ZmienClick(this, e); };
