@@ -45,6 +45,7 @@ namespace Kontraktor.Data
             string q =
 @"SELECT  W.Id, W.IdZlecenia, W.KierunekWniosku, W.CzyAkceptacja, W.DataCzasDecyzji,
         W.DataCzasSporzadzenia AS DataCzasEksportu, W.DataCzasZaimportowania AS DataCzasImportu,
+        W.DataCzasSporzadzenia, W.PodstawaPrawna, W.Przeznaczenie, W.ImieOperWnioskujacy + ' ' + W.NazwiskoOperWnioskujacy AS ImieNazwiskoOperWniosek,
         IW.Nazwa AS NazwaInstytucjaWniosek, IA.Nazwa AS NazwaInstytucjaAdresat,
         UI.Imie + ' ' + UI.Nazwisko AS ImieNazwiskoOperImport, UD.Imie + ' ' + UD.Nazwisko AS ImieNazwiskoOperDecyzja
 FROM    WnioskiODane W
