@@ -80,6 +80,7 @@ namespace Infra.Formy
                 x += 81;
                 Controls.Add(b);
             }
+            Size = new Size(252, 24); // the size the forms lay out their bottom-right anchored buttons in
             btnOk.Click += (s, e) => { if (OkClick != null) OkClick(this, e); };
             btnDopisz.Click += (s, e) => { if (DopiszClick != null) DopiszClick(this, e); };
             btnZmien.Click += (s, e) => { if (ZmienClick != null) ZmienClick(this, e); };
