@@ -47,6 +47,21 @@ namespace Kontraktor.Tests.App
         }
 
         [Fact]
+        public void NowszaBazaBlokujeMenuDoAktualizacjiProgramu()
+        {
+            new Kontraktor.Logika.Wartosci.CntrlWartosci(bazy.pup.ConnectionString).ZapiszWersjeBazy(99);
+            Okna.UstawPolaczenie(bazy.pup.ConnectionString);
+            Aplikacja.ZalogowanyUzytkownik = null;
+            using (var okna = new Okna())
+            using (var frm = Pokaz(f => okna.Komunikaty.Count > 0))
+            {
+                Assert.Contains("nowsza niż obsługiwana", okna.Komunikaty[0]);
+                Assert.False(((MenuStrip)frm.Controls.Find("mnuMenu", true)[0]).Items[0].Enabled);
+                Assert.Equal("Nie zalogowano", Tekst(frm, "lblNazwaPodmiotu"));
+            }
+        }
+
+        [Fact]
         public void OperatorLogujeSieIWidziKontraktIPodpowiedzi()
         {
             bazy.PrzygotujKontraktWPup();
