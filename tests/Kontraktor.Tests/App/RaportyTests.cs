@@ -114,12 +114,7 @@ namespace Kontraktor.Tests.App
                         podglad.ToolBars.File.Save.PerformClick();
                         p.Close();
                     });
-                    // Mono's save dialog is a form: the file name goes in its editable combo box.
-                    okna.Gdy<Form>(d =>
-                    {
-                        d.Controls.OfType<ComboBox>().First(k => k.GetType() == typeof(ComboBox) && k.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
-                        d.Controls.OfType<Button>().First(k => k.Text == "Save").PerformClick();
-                    });
+                    okna.Plik(pdf);
                     new FrmZdarzeniaWydruki().ShowDialog();
 
                     Assert.Contains("Raport zdarzeń wszystkich", raport);

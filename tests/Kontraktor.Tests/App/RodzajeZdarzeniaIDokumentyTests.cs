@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Kontraktor.App;
 using Kontraktor.App.Dokumenty;
@@ -99,19 +98,12 @@ namespace Kontraktor.Tests.App
                 string rozszerzenie = ".k" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 string plik = Path.Combine(Path.GetTempPath(), "umowa" + rozszerzenie);
                 File.WriteAllBytes(plik, new byte[] { 1, 2, 3 });
-                const BindingFlags prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
 
                 okna.Gdy<FrmDokumentyZdarzenia>(f =>
                 {
                     okna.Gdy<FrmDokumentyZdarzeniaDM>(dm =>
                     {
-                        // Mono shows the OpenFileDialog as a form of its own: the path is typed and Open clicked.
-                        okna.Gdy<Form>(okno =>
-                        {
-                            object dialog = okno.GetType().GetField("owner", prywatne).GetValue(okno);
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", prywatne).GetValue(dialog)).Text = plik;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", prywatne).GetValue(dialog)).PerformClick();
-                        });
+                        okna.Plik(plik);
                         Klik(dm, "btnWybierz");
                         Pole(dm, "txtOpis").Text = "Umowa";
                         Klik(dm, "btnOK");
