@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
 using System.Windows.Forms;
@@ -167,10 +165,7 @@ namespace Kontraktor.Tests.App
         {
             string ustawienia = Path.GetTempFileName();
             File.WriteAllText(ustawienia, "pup-ws;haslo-p;PUP Kraków;P\nag-ws;haslo-a;Agencja Praca;A\n");
-            var wolny = new TcpListener(IPAddress.Loopback, 0);
-            wolny.Start();
-            string adres = "http://127.0.0.1:" + ((IPEndPoint)wolny.LocalEndpoint).Port + "/KontraktorWymiana";
-            wolny.Stop();
+            string adres = "http://127.0.0.1:" + Kontraktor.Tests.Logika.AktualizacjeTests.WolnyPort() + "/KontraktorWymiana";
             usluga = UslugaWymiany.UslugaWymiany.Uruchom(ustawienia, adres);
             return adres;
         }

@@ -98,7 +98,7 @@ namespace Kontraktor.Tests.Logika
             }
         }
 
-        private static int WolnyPort()
+        internal static int WolnyPort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
