@@ -46,10 +46,20 @@ namespace Kontraktor.Tests
             oczekiwane.Add(new KeyValuePair<Type, Action<Form>>(okno, f =>
             {
                 object dialog = okno.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                // First into the file's folder: the dialog starts in the folder Mono remembered
+                // (~/.mono/mwf_config), and from one that no longer exists it takes no path.
+                object widok = PoleDialogu(dialog, "mwfFileView");
+                widok.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(widok, new object[] { null, Path.GetDirectoryName(sciezka) });
                 ((Control)PoleDialogu(dialog, "fileNameComboBox")).Text = sciezka;
                 ((Button)PoleDialogu(dialog, "openSaveButton")).PerformClick();
             }));
             return this;
+        }
+
+        /// <summary>A new empty folder for a test's files: a file dialog lists the folder it opens, and /tmp may hold thousands.</summary>
+        public static string NowyKatalog()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "kontraktor-testy", Guid.NewGuid().ToString("N"))).FullName;
         }
 
         private static object PoleDialogu(object dialog, string nazwa)

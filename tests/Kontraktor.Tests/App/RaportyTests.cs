@@ -97,7 +97,7 @@ namespace Kontraktor.Tests.App
                 }
 
                 string raport = null;
-                string pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+                string pdf = Path.Combine(Okna.NowyKatalog(), "raport.pdf");
                 using (var okna = new Okna())
                 {
                     okna.Gdy<FrmZdarzeniaWydruki>(f =>

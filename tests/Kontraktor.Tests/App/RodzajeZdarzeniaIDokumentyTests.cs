@@ -96,7 +96,7 @@ namespace Kontraktor.Tests.App
                 Aplikacja.WybraneZlecenie = "zl";
                 Zdarzenia zd = Zdarzenie(b, "rz");
                 string rozszerzenie = ".k" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                string plik = Path.Combine(Path.GetTempPath(), "umowa" + rozszerzenie);
+                string plik = Path.Combine(Okna.NowyKatalog(), "umowa" + rozszerzenie);
                 File.WriteAllBytes(plik, new byte[] { 1, 2, 3 });
 
                 okna.Gdy<FrmDokumentyZdarzenia>(f =>

@@ -82,8 +82,9 @@ namespace Kontraktor.Tests.App
         {
             new CntrlWymiana(bazy.agencja.ConnectionString).ImportujDane(bazy.opAgencji, WymianaTests.Plik(bazy.PrzygotujKontraktWPup().OuterXml), false);
             bazy.ZarejestrujWAgencji();
-            string plikWniosku = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ktrwym");
-            string plikDanych = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ktrwym");
+            string katalog = Okna.NowyKatalog();
+            string plikWniosku = Path.Combine(katalog, "wniosek.ktrwym");
+            string plikDanych = Path.Combine(katalog, "dane.ktrwym");
 
             // Without the service's settings FrmEksportPliku writes to disk and FrmImportPliku reads from disk.
             Zaloguj(bazy.pup, bazy.opPup);
