@@ -127,13 +127,19 @@ namespace Kontraktor.Tests
         /// </summary>
         public static void UstawPolaczenie(string connectionString)
         {
+            MenedzerKonfiguracji.Konfiguruj(Program("Kontraktor.exe"));
+            MenedzerKonfiguracji.ZapiszUstawienia(new Konfiguracja { ConnectionString = connectionString });
+        }
+
+        /// <summary>An empty stand-in for a program file in the tests' folder, beside which its .config is written.</summary>
+        public static string Program(string nazwa)
+        {
             string katalog = Path.Combine(Path.GetTempPath(), "kontraktor-testy");
             Directory.CreateDirectory(katalog);
-            string exe = Path.Combine(katalog, "Kontraktor.exe");
+            string exe = Path.Combine(katalog, nazwa);
             if (!File.Exists(exe))
                 File.WriteAllBytes(exe, new byte[0]);
-            MenedzerKonfiguracji.Konfiguruj(exe);
-            MenedzerKonfiguracji.ZapiszUstawienia(new Konfiguracja { ConnectionString = connectionString });
+            return exe;
         }
     }
 }

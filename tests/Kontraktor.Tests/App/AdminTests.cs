@@ -1,5 +1,4 @@
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Kontraktor.Admin.Zlecenia;
@@ -61,12 +60,7 @@ namespace Kontraktor.Tests.App
             new D.Osoby("o2", "Anna", "Nowak", "85020254321", "S2", "pup-1").Dopisz(b.Baza);
             new D.OsobyZlecenia("o1", "zl-1").Dopisz(b.Baza);
 
-            string katalog = Path.Combine(Path.GetTempPath(), "kontraktor-testy");
-            Directory.CreateDirectory(katalog);
-            string exe = Path.Combine(katalog, "KontraktorAdmin.exe");
-            if (!File.Exists(exe))
-                File.WriteAllBytes(exe, new byte[0]);
-            AdminKonfiguracja.MenedzerKonfiguracji.Konfiguruj(exe);
+            AdminKonfiguracja.MenedzerKonfiguracji.Konfiguruj(Okna.Program("KontraktorAdmin.exe"));
             AdminKonfiguracja.MenedzerKonfiguracji.ZapiszUstawienia(new AdminKonfiguracja.Konfiguracja { ConnectionString = b.ConnectionString });
             return b;
         }
