@@ -1,6 +1,10 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Infra.Formy;
 using Kontraktor.App;
@@ -163,6 +167,71 @@ namespace Kontraktor.Tests.App
                 new FrmPrzegladanieDanych(Osoby.DajObiekt(b.Baza, "o1")).ShowDialog();
 
                 Assert.Equal(0, b.Baza.PolDajInt("select count(*) from Zdarzenia") + b.Baza.PolDajInt("select count(*) from ZdarzeniaWartosci"));
+            }
+        }
+
+        /// <summary>xdotool's words for a mouse click at point p of control c.</summary>
+        private static string KlikMysza(Control c, Point p)
+        {
+            Point ekran = c.PointToScreen(p);
+            return "mousemove " + ekran.X + " " + ekran.Y + " click 1";
+        }
+
+        private static Point SrodekKomorki(DataGridView dg, int kolumna, int wiersz)
+        {
+            Rectangle r = dg.GetCellDisplayRectangle(kolumna, wiersz, false);
+            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        [Fact]
+        public void ZdarzenieWielokrotneWpisaneMyszaIKlawiatura()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, false);
+                var pola = new DSRodzajeZdarzenia();
+                pola.RodzajeZdarzeniaSzczegoly.AddRodzajeZdarzeniaSzczegolyRow("s1", "rz", "T", "Temat");
+                new CntrlRodzajeZdarzenia(b.ConnectionString).ZapiszRodzajeZdarzenia(pola,
+                    new RodzajeZdarzenia("rz", "Szkolenie", null, false, null, null, false, true, true, true), "zl");
+                DateTime[] daty = { new DateTime(2026, 3, 12), new DateTime(2026, 3, 19) };
+
+                okna.Gdy<FrmRejestracjaZdarzen>(f =>
+                {
+                    // As a user: a multi-date event, a description, the detail value typed into the details grid's first
+                    // editable cell, a date typed into the dates grid's new-row line with Enter, a second one, then OK.
+                    var szczegoly = Pole<InfraFlexGrid>(f, "dgSzczegoly");
+                    DataGridViewColumn pierwsza = szczegoly.Columns.Cast<DataGridViewColumn>()
+                        .Where(k => k.Visible && !k.ReadOnly).OrderBy(k => k.DisplayIndex).First();
+                    var dgDaty = Pole<InfraFlexGrid>(f, "dgDaty");
+                    var wielokrotne = Pole<RadioButton>(f, "rdpWielokrotne");
+                    string[] kroki =
+                    {
+                        KlikMysza(wielokrotne, new Point(6, wielokrotne.Height / 2)),
+                        KlikMysza(Pole<Control>(f, "txtOpis"), new Point(20, 10)), "type Szkolenie",
+                        KlikMysza(szczegoly, SrodekKomorki(szczegoly, pierwsza.Index, 0)), "type BHP",
+                        KlikMysza(dgDaty, SrodekKomorki(dgDaty, 0, dgDaty.NewRowIndex)), "type " + daty[0].ToString("d"), "key Return",
+                        "type " + daty[1].ToString("d"),
+                        KlikMysza(Pole<Button>(f, "btnOK"), new Point(20, 10)),
+                    };
+                    Task.Run(() =>
+                    {
+                        foreach (string krok in kroki)
+                        {
+                            using (Process xdotool = Process.Start("xdotool", krok))
+                                xdotool.WaitForExit();
+                            Thread.Sleep(300);
+                        }
+                    });
+                    var straz = new System.Windows.Forms.Timer { Interval = 30000 };
+                    straz.Tick += (s, e) => { straz.Dispose(); f.Close(); };
+                    straz.Start();
+                });
+                new FrmRejestracjaZdarzen("o1").ShowDialog();
+
+                DataTable zapisane = b.Baza.PolDajDT_DA("select ID, NumKol, Data from Zdarzenia where IDOsoby = 'o1' order by Data");
+                Assert.Equal(daty, zapisane.Rows.Cast<DataRow>().Select(r => (DateTime)r["Data"]));
+                Assert.Equal("BHP", ZdarzeniaWartosci.DajObiekt((string)zapisane.Rows[0]["ID"], "o1", Convert.ToInt32(zapisane.Rows[0]["NumKol"]), "rz", "s1").wartosc);
             }
         }
 
