@@ -235,6 +235,38 @@ namespace Kontraktor.Tests.App
             }
         }
 
+        /// <summary>The bound fields of the grid's shown columns, in the order they are shown.</summary>
+        private static string[] Widoczne(InfraFlexGrid dg)
+        {
+            return dg.Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).Select(k => k.DataPropertyName).ToArray();
+        }
+
+        [Fact]
+        public void ZdarzeniaPokazaneOdDatyIRodzajuBezIdentyfikatorow()
+        {
+            using (var b = new BazaTestowa())
+            using (var okna = new Okna())
+            {
+                Kontrakt(b, true);
+                new CntrlRodzajeZdarzenia(b.ConnectionString).ZapiszRodzajeZdarzenia(new DSRodzajeZdarzenia(),
+                    new RodzajeZdarzenia("rz", "Szkolenie", null, false, null, null, false, true, true, true), "zl");
+                new CntrlZdarzenia(b.ConnectionString);
+                new Zdarzenia("z1", "o1", 0, "rz", "Trener", false, null, null, "Sala", "Szkolenie", null, "zl", new DateTime(2024, 3, 5), null, false, DateTime.Now).Dopisz();
+                var pokazane = new System.Collections.Generic.List<string[]>();
+                // The person's events are filled after the grid is bound; the browser's are bound after the PUP's code hid a column.
+                okna.Gdy<FrmPrzegladanieDanych>(f => { pokazane.Add(Widoczne(Pole<InfraFlexGrid>(f, "dgZdarzenia"))); f.Close(); });
+                new FrmPrzegladanieDanych(Osoby.DajObiekt(b.Baza, "o1")).ShowDialog();
+                okna.Gdy<FrmPrzegladarkaZdarzen>(f => { pokazane.Add(Widoczne(Pole<InfraFlexGrid>(f, "dgZdarzenia"))); f.Close(); });
+                new FrmPrzegladarkaZdarzen().ShowDialog();
+
+                Assert.Equal(new[] { "Data", "Nazwa" }, pokazane[0].Take(2));
+                Assert.Equal("Data", pokazane[1][0]);
+                Assert.Contains("Nazwa", pokazane[1]);
+                foreach (string[] pola in pokazane)
+                    Assert.Empty(pola.Intersect(new[] { "id", "IdOsoby", "IdGrupy", "IDRodzZdarz", "DataCzasZmiany" }, StringComparer.OrdinalIgnoreCase));
+            }
+        }
+
         [Fact]
         public void CzlonekDopisanyDoGrupyZJejZdarzeniami()
         {
