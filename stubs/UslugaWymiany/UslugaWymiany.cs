@@ -6,6 +6,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Threading;
 using Kontraktor.Data.Ulotne;
 using Kontraktor.KontraktorWSProxy.KontraktorWS;
@@ -50,9 +53,34 @@ namespace Kontraktor.UslugaWymiany
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = 64 << 20 };
             binding.ReaderQuotas.MaxArrayLength = binding.ReaderQuotas.MaxStringContentLength = 64 << 20;
             var host = new ServiceHost(new UslugaWymiany(plikUstawien));
-            host.AddServiceEndpoint(typeof(IKontraktorWymiana), binding, adres);
+            host.AddServiceEndpoint(typeof(IKontraktorWymiana), binding, adres).Behaviors.Add(new BezPonownegoPolaczenia());
             host.Open();
             return host;
+        }
+
+        /// <summary>
+        /// Each reply closes its connection. Mono's HTTP listener keeps an idle connection open for a while and then
+        /// closes it, and Mono's client may send its next request down that closing connection and wait for ever.
+        /// </summary>
+        private class BezPonownegoPolaczenia : IEndpointBehavior, IDispatchMessageInspector
+        {
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                endpointDispatcher.DispatchRuntime.MessageInspectors.Add(this);
+            }
+
+            public void BeforeSendReply(ref Message reply, object correlationState)
+            {
+                object p;
+                var http = reply.Properties.TryGetValue(HttpResponseMessageProperty.Name, out p) ? (HttpResponseMessageProperty)p : new HttpResponseMessageProperty();
+                http.Headers["Connection"] = "close";
+                reply.Properties[HttpResponseMessageProperty.Name] = http;
+            }
+
+            public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext) { return null; }
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { }
+            public void Validate(ServiceEndpoint endpoint) { }
         }
 
         /// <summary>UslugaWymiany.exe [settings file] [address]; runs until the process is stopped.</summary>
