@@ -257,9 +257,7 @@ namespace Infra.Formy
 
         private void UstawBiezacyWiersz(int r)
         {
-            DataGridViewColumn k = null;
-            foreach (DataGridViewColumn c in Columns)
-                if (c.Visible && (k == null || c.DisplayIndex < k.DisplayIndex)) k = c;
+            DataGridViewColumn k = PierwszaWidoczna();
             if (k == null)
                 return;
             CurrentCell = ((DataGridView)this).Rows[r].Cells[k.Index];
