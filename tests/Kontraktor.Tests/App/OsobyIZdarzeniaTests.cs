@@ -192,14 +192,15 @@ namespace Kontraktor.Tests.App
                 Kontrakt(b, false);
                 var pola = new DSRodzajeZdarzenia();
                 pola.RodzajeZdarzeniaSzczegoly.AddRodzajeZdarzeniaSzczegolyRow("s1", "rz", "T", "Temat");
+                pola.RodzajeZdarzeniaSzczegoly.AddRodzajeZdarzeniaSzczegolyRow("s2", "rz", "D", "Termin");
                 new CntrlRodzajeZdarzenia(b.ConnectionString).ZapiszRodzajeZdarzenia(pola,
                     new RodzajeZdarzenia("rz", "Szkolenie", null, false, null, null, false, true, true, true), "zl");
                 DateTime[] daty = { new DateTime(2026, 3, 12), new DateTime(2026, 3, 19) };
 
                 okna.Gdy<FrmRejestracjaZdarzen>(f =>
                 {
-                    // As a user: a multi-date event, a description, the detail value typed into the details grid's first
-                    // editable cell, a date typed into the dates grid's new-row line with Enter, a second one, then OK.
+                    // As a user: a multi-date event, a description, the text detail typed into the details grid's first
+                    // editable cell and left with Tab (the date detail under it is not touched), a date typed into the dates grid's new-row line with Enter, a second one, then OK.
                     var szczegoly = Pole<InfraFlexGrid>(f, "dgSzczegoly");
                     DataGridViewColumn pierwsza = szczegoly.Columns.Cast<DataGridViewColumn>()
                         .Where(k => k.Visible && !k.ReadOnly).OrderBy(k => k.DisplayIndex).First();
@@ -209,7 +210,7 @@ namespace Kontraktor.Tests.App
                     {
                         KlikMysza(wielokrotne, new Point(6, wielokrotne.Height / 2)),
                         KlikMysza(Pole<Control>(f, "txtOpis"), new Point(20, 10)), "type Szkolenie",
-                        KlikMysza(szczegoly, SrodekKomorki(szczegoly, pierwsza.Index, 0)), "type BHP",
+                        KlikMysza(szczegoly, SrodekKomorki(szczegoly, pierwsza.Index, 0)), "type BHP", "key Tab",
                         KlikMysza(dgDaty, SrodekKomorki(dgDaty, 0, dgDaty.NewRowIndex)), "type " + daty[0].ToString("d"), "key Return",
                         "type " + daty[1].ToString("d"),
                         KlikMysza(Pole<Button>(f, "btnOK"), new Point(20, 10)),
@@ -231,7 +232,9 @@ namespace Kontraktor.Tests.App
 
                 DataTable zapisane = b.Baza.PolDajDT_DA("select ID, NumKol, Data from Zdarzenia where IDOsoby = 'o1' order by Data");
                 Assert.Equal(daty, zapisane.Rows.Cast<DataRow>().Select(r => (DateTime)r["Data"]));
-                Assert.Equal("BHP", ZdarzeniaWartosci.DajObiekt((string)zapisane.Rows[0]["ID"], "o1", Convert.ToInt32(zapisane.Rows[0]["NumKol"]), "rz", "s1").wartosc);
+                Func<string, string> wartosc = szczegol => ZdarzeniaWartosci.DajObiekt((string)zapisane.Rows[0]["ID"], "o1", Convert.ToInt32(zapisane.Rows[0]["NumKol"]), "rz", szczegol).wartosc;
+                Assert.Equal("BHP", wartosc("s1"));
+                Assert.True(string.IsNullOrEmpty(wartosc("s2")));
             }
         }
 
