@@ -200,7 +200,8 @@ namespace Kontraktor.Tests.App
                 okna.Gdy<FrmRejestracjaZdarzen>(f =>
                 {
                     // As a user: a multi-date event, a description, the text detail typed into the details grid's first
-                    // editable cell and left with Tab (the date detail under it is not touched), a date typed into the dates grid's new-row line with Enter, a second one, then OK.
+                    // editable cell and left with Tab (the date detail under it is not touched), a date typed into the
+                    // dates grid's new-row line with Enter, a second one, then OK.
                     var szczegoly = Pole<InfraFlexGrid>(f, "dgSzczegoly");
                     DataGridViewColumn pierwsza = szczegoly.Columns.Cast<DataGridViewColumn>()
                         .Where(k => k.Visible && !k.ReadOnly).OrderBy(k => k.DisplayIndex).First();
