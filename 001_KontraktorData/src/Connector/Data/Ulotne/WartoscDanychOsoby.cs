@@ -33,6 +33,8 @@ namespace Connector.Data.Ulotne
             // Sort keys: own unit gets -1 so it precedes every other unit id; the default system
             // gets 0, others their array position plus one, e.g. the third system in p.Systemy
             // gets 3. Empty collections yield an empty array.
+            if (osoba.Podmioty == null)
+                return new WartoscDanychOsoby[0];
             return (from p in osoba.Podmioty
                     from s in p.Systemy
                     from g in s.DaneWGrupach
