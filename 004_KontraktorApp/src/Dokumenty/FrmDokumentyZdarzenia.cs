@@ -279,9 +279,16 @@ namespace Kontraktor.App.Dokumenty
                         Infra.Standardy.OknaDialogowe.ErrorSzablon("Wystąpił błąd.", "Błąd", wyjatek);
                     }
 
-                    // This refresh is outside the try, so it runs even when deleting failed, and
-                    // an exception thrown by it here is not caught.
-                    OdswiezDane();
+                    // This refresh is outside the try, so it runs even when deleting failed. A
+                    // failed load is reported separately.
+                    try
+                    {
+                        OdswiezDane();
+                    }
+                    catch (Exception wyjatek)
+                    {
+                        Infra.Standardy.OknaDialogowe.ErrorSzablon("Wystąpił błąd.", "Błąd", wyjatek);
+                    }
                 }
             }
         }
