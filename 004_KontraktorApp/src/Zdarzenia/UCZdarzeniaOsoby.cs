@@ -75,7 +75,10 @@ namespace Kontraktor.App.Zdarzenia
 				ds.Zdarzenia.Clear();
 				cntrl.DajZdarzeniaOsoby(ds, Osoba, Aplikacja.WybraneZlecenie, ds.Zdarzenia.TableName, Konfiguracja.Konfiguracja.TrybDemo);
 			}
-			catch { }
+			catch (Exception ee)
+			{
+				OknaDialogowe.ErrorSzablon("Wystąpił błąd", "Błąd", ee);
+			}
 			work = true;
 			// The handler ignores its arguments. This call loads details for whatever row is
 			// current after the refill.
