@@ -93,8 +93,10 @@ namespace Kontraktor.Tests.App
                 {
                     var ds = c.GetRodzajeSzczegoly(new DSRejestracjaZdarzen(), "rz");
                     ds.RodzajeZdarzeniaSzczegoly.Single().Wartosc = z.Item2;
-                    c.Zapisz(new Zdarzenia("z" + z.Item1, z.Item1, 0, "rz", null, false, null, null, null, null, null, "zl", new DateTime(2024, 3, 5), null, z.Item3, DateTime.Now), ds);
+                    c.Zapisz(new Zdarzenia("z" + z.Item1, z.Item1, 0, "rz", "Lis", false, null, null, null, null, null, "zl", new DateTime(2024, 3, 5), null, z.Item3, DateTime.Now), ds);
                 }
+                // A second date of o1's event, with its own trainer.
+                c.Zapisz(new Zdarzenia("zo1", "o1", 1, "rz", "Wilk", false, null, null, null, null, null, "zl", new DateTime(2024, 3, 6), null, true, DateTime.Now), c.GetRodzajeSzczegoly(new DSRejestracjaZdarzen(), "rz"));
 
                 string raport = null;
                 string pdf = Path.Combine(Okna.NowyKatalog(), "raport.pdf");
@@ -121,6 +123,8 @@ namespace Kontraktor.Tests.App
                     Assert.Contains("Nazwiskoo1", raport);
                     Assert.Contains("Nazwiskoo2", raport);
                     Assert.Contains("Temat: BHP", raport);
+                    Assert.Contains("Trener: Lis", raport);
+                    Assert.Contains("Trener: Wilk", raport);
                     Assert.DoesNotContain("Kurs", raport);
                     Assert.Equal(raport, File.ReadAllText(pdf).TrimEnd().Replace("\r\n", "\n"));
                     File.Delete(pdf);

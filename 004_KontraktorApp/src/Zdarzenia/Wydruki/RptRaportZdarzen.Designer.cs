@@ -374,9 +374,13 @@ namespace Kontraktor.App.Zdarzenia.Wydruki
 
                 Data.Zdarzenia.DajZdarzeniaOsobyDoWydruku2(this.ds, this.ds.ZdarzeniaIWartosci.TableName, drwOsoba.Id, Kontraktor.App.Aplikacja.WybraneZlecenie, this.tylkoZdarzenaZObecnoscia);
 
-                if (this.ds.ZdarzeniaIWartosci.Count > 0)
+                // One pass per event date: a series shares its id and tells its dates apart by NumKol.
+                var pierwszeWierszeZdarzen = this.ds.ZdarzeniaIWartosci
+                    .GroupBy(r => new { Id = r[this.ds.ZdarzeniaIWartosci.IDZdarzeniaColumn], NumKol = r[this.ds.ZdarzeniaIWartosci.NumKolColumn] })
+                    .Select(g => g.First())
+                    .ToList();
+                foreach (var drw in pierwszeWierszeZdarzen)
                 {
-                    var drw = this.ds.ZdarzeniaIWartosci[0];
                     if (!this.pokazKolumneTrener && !String.IsNullOrEmpty(drw.Trener))
                     {
                         var dsTmp = new DSWydruk2();
