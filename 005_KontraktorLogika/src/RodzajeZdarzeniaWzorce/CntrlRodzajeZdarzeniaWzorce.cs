@@ -30,8 +30,7 @@ namespace Kontraktor.Logika.RodzajeZdarzeniaWzorce
                 Data.RodzajeZdarzeniaWzorce.SetBaza(baza);
                 Data.RodzajeZdarzeniaSzczegolyWzorce.SetBaza(baza);
                 // These two calls let PrzepiszWzorceDoZlecenia write contract event types. The
-                // DostepBd constructor skips them, so after it only the template tables follow the
-                // given access.
+                // DostepBd constructor makes them as well.
                 Kontraktor.Data.RodzajeZdarzenia.SetBaza(baza);
                 Kontraktor.Data.RodzajeZdarzeniaSzczegoly.SetBaza(baza);
             }
@@ -46,6 +45,8 @@ namespace Kontraktor.Logika.RodzajeZdarzeniaWzorce
             this.baza = baza;
             Data.RodzajeZdarzeniaWzorce.SetBaza(baza);
             Data.RodzajeZdarzeniaSzczegolyWzorce.SetBaza(baza);
+            Kontraktor.Data.RodzajeZdarzenia.SetBaza(baza);
+            Kontraktor.Data.RodzajeZdarzeniaSzczegoly.SetBaza(baza);
         }
 
         /// <summary>
@@ -245,6 +246,7 @@ namespace Kontraktor.Logika.RodzajeZdarzeniaWzorce
             rzwRow.WczytajTrenera = false;
             rzwRow.WczytajMiejsce = false;
             rzwRow.WczytajGodzine = false;
+            ds.RodzajeZdarzeniaWzorce.AddRodzajeZdarzeniaWzorceRow(rzwRow);
 
             //#7
             rzwRow = ds.RodzajeZdarzeniaWzorce.NewRodzajeZdarzeniaWzorceRow();

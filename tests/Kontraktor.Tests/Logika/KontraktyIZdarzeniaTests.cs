@@ -68,6 +68,7 @@ namespace Kontraktor.Tests.Logika
                 int liczbaWzorcow = ds.RodzajeZdarzeniaWzorce.Count;
                 int liczbaPol = ds.RodzajeZdarzeniaSzczegolyWzorce.Count;
                 Assert.True(liczbaWzorcow > 0 && liczbaPol > 0);
+                Assert.Contains(ds.RodzajeZdarzeniaWzorce, r => r.Nazwa == "Udział w działaniach aktywizujących - powrót Uczestnika po utracie zatrudnienia");
 
                 wzorce.PrzepiszWzorceDoZlecenia(op, ds, new Zlecenia("zl2", "Nowy", "U/2", null, null, null, "pup", "ag", null));
 
