@@ -93,6 +93,9 @@ namespace Kontraktor.Tests.Logika
 
                 c.DodajLubZmienUzytkownikaZObcejInstytycji("obcy", "Anna", "Obca", "pup");
                 Assert.Throws<InvalidOperationException>(() => c.ZablokujLogowanieUzytkownika(admin, "obcy", DateTime.Now.AddDays(1)));
+                Assert.Throws<InvalidOperationException>(() => c.ZmienHaslo(admin, c.DajUzytkownika("obcy"), "Nowe#haslo"));
+                Assert.True(c.ZmienHaslo(admin, c.DajUzytkownika(idPrac), "Nowe#haslo"));
+                Assert.NotNull(c.DajUzytkownika("prac", "Nowe#haslo"));
                 Assert.Throws<InvalidOperationException>(() => c.UsunUzytkownika(admin, admin));
             }
         }
