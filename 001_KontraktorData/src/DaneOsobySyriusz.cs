@@ -329,17 +329,17 @@ WHERE	Dane.IdOsoby = @0";
                 catch {}
                 try
                 {
-                    daneOsobySyriusz.idOsoby = (dr.IsNull("IdOsoby")) ? (System.String)null : dr["IdOsoby"].ToString();
+                    daneOsobySyriusz.idOsoby = (dr.IsNull("IdOsoby")) ? null : dr["IdOsoby"].ToString();
                 } 
                 catch {}
                 try
                 {
-                    daneOsobySyriusz.idWartosci = (dr.IsNull("IdWartosci")) ? (System.String)null : dr["IdWartosci"].ToString();
+                    daneOsobySyriusz.idWartosci = (dr.IsNull("IdWartosci")) ? null : dr["IdWartosci"].ToString();
                 } 
                 catch {}
                 try
                 {
-                    daneOsobySyriusz.wartosc = (dr.IsNull("Wartosc")) ? (System.String)null : dr["Wartosc"].ToString();
+                    daneOsobySyriusz.wartosc = (dr.IsNull("Wartosc")) ? null : dr["Wartosc"].ToString();
                 } 
                 catch {}
                 try
@@ -351,7 +351,7 @@ WHERE	Dane.IdOsoby = @0";
                 catch {}
                 try
                 {
-                    daneOsobySyriusz.grupa = (dr.IsNull("Grupa")) ? (System.String)null : dr["Grupa"].ToString();
+                    daneOsobySyriusz.grupa = (dr.IsNull("Grupa")) ? null : dr["Grupa"].ToString();
                 } 
                 catch {}
                 try
@@ -361,12 +361,12 @@ WHERE	Dane.IdOsoby = @0";
                 catch {}
                 try
                 {
-                    daneOsobySyriusz.idInstytucji = (dr.IsNull("IdInstytucji")) ? (System.String)null : dr["IdInstytucji"].ToString();
+                    daneOsobySyriusz.idInstytucji = (dr.IsNull("IdInstytucji")) ? null : dr["IdInstytucji"].ToString();
                 } 
                 catch {}
                 try
                 {
-                    daneOsobySyriusz.idZlecenia = (dr.IsNull("IdZlecenia")) ? (System.String)null : dr["IdZlecenia"].ToString();
+                    daneOsobySyriusz.idZlecenia = (dr.IsNull("IdZlecenia")) ? null : dr["IdZlecenia"].ToString();
                 } 
                 catch {}
             }

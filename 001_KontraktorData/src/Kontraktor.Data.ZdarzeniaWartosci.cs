@@ -233,8 +233,8 @@ WHERE	Zdarzenia.Zlecenie = @0";
 		{
 			int res = 0;
 			// Any count above zero counts as existing.
-			res = (int)(baza.PolDajInt(@"select count(*) from ZdarzeniaWartosci where ID=@0 AND IDZdarzenia=@1 AND IDOsoby=@2 AND NumKol=@3 AND IDRodzajuZdarzenia=@4 AND IDRodzajuZdarzeniaSzczegoly=@5",
-				iD == null ? System.DBNull.Value : (object)iD, DbType.AnsiString, iD == null ? 1 : iD.Length, iDZdarzenia == null ? System.DBNull.Value : (object)iDZdarzenia, DbType.AnsiString, iDZdarzenia == null ? 1 : iDZdarzenia.Length, iDOsoby == null ? System.DBNull.Value : (object)iDOsoby, DbType.AnsiString, iDOsoby == null ? 1 : iDOsoby.Length, numKol == null ? System.DBNull.Value : (object)numKol, DbType.Int32, numKol == null ? 1 : 4, iDRodzajuZdarzenia == null ? System.DBNull.Value : (object)iDRodzajuZdarzenia, DbType.AnsiString, iDRodzajuZdarzenia == null ? 1 : iDRodzajuZdarzenia.Length, iDRodzajuZdarzeniaSzczegoly == null ? System.DBNull.Value : (object)iDRodzajuZdarzeniaSzczegoly, DbType.AnsiString, iDRodzajuZdarzeniaSzczegoly == null ? 1 : iDRodzajuZdarzeniaSzczegoly.Length));
+			res = baza.PolDajInt(@"select count(*) from ZdarzeniaWartosci where ID=@0 AND IDZdarzenia=@1 AND IDOsoby=@2 AND NumKol=@3 AND IDRodzajuZdarzenia=@4 AND IDRodzajuZdarzeniaSzczegoly=@5",
+				iD == null ? System.DBNull.Value : (object)iD, DbType.AnsiString, iD == null ? 1 : iD.Length, iDZdarzenia == null ? System.DBNull.Value : (object)iDZdarzenia, DbType.AnsiString, iDZdarzenia == null ? 1 : iDZdarzenia.Length, iDOsoby == null ? System.DBNull.Value : (object)iDOsoby, DbType.AnsiString, iDOsoby == null ? 1 : iDOsoby.Length, numKol == null ? System.DBNull.Value : (object)numKol, DbType.Int32, numKol == null ? 1 : 4, iDRodzajuZdarzenia == null ? System.DBNull.Value : (object)iDRodzajuZdarzenia, DbType.AnsiString, iDRodzajuZdarzenia == null ? 1 : iDRodzajuZdarzenia.Length, iDRodzajuZdarzeniaSzczegoly == null ? System.DBNull.Value : (object)iDRodzajuZdarzeniaSzczegoly, DbType.AnsiString, iDRodzajuZdarzeniaSzczegoly == null ? 1 : iDRodzajuZdarzeniaSzczegoly.Length);
 			return (res > 0);
 		}
 		
@@ -275,7 +275,7 @@ WHERE	Zdarzenia.Zlecenie = @0";
 				try { x.iDOsoby = dr.IsNull("IDOsoby") ? null : dr["IDOsoby"].ToString(); } catch { }
 				// NumKol is parsed from its text form, so a value that is not an integer leaves
 				// numKol null.
-				try { x.numKol = dr.IsNull("NumKol") ? (int?)null : (int?)int.Parse(dr["NumKol"].ToString()); } catch { }
+				try { x.numKol = dr.IsNull("NumKol") ? (int?)null : int.Parse(dr["NumKol"].ToString()); } catch { }
 				try { x.iDRodzajuZdarzenia = dr.IsNull("IDRodzajuZdarzenia") ? null : dr["IDRodzajuZdarzenia"].ToString(); } catch { }
 				try { x.iDRodzajuZdarzeniaSzczegoly = dr.IsNull("IDRodzajuZdarzeniaSzczegoly") ? null : dr["IDRodzajuZdarzeniaSzczegoly"].ToString(); } catch { }
 				try { x.wartosc = dr.IsNull("Wartosc") ? null : dr["Wartosc"].ToString(); } catch { }

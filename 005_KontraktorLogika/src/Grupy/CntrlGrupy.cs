@@ -66,7 +66,7 @@ namespace Kontraktor.Logika.Grupy
             Data.Osoby.DajOsobyZeZlecenia(baza, idZlecenia, ds);
             
             ds.OsobyWGrupie.Clear();
-            Data.Osoby.DajOsobyZGrupy(baza, idGrupy, (DataSet)ds, ds.OsobyWGrupie.TableName);
+            Data.Osoby.DajOsobyZGrupy(baza, idGrupy, ds, ds.OsobyWGrupie.TableName);
 
             // usunąć z listy osób te, które już należą do grupy
             for (int i = ds.OsobyWGrupie.Rows.Count - 1; i >= 0; i--)

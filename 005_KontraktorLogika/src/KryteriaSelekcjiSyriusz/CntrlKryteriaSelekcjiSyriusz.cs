@@ -67,7 +67,7 @@ namespace Kontraktor.Logika.KryteriaSelekcjiSyriusz
         public void DajWszystko(DSKryteriaSelekcjiSyriusz ds)
         {
             ds.KryteriaSelekcjiSyriusz.Clear();
-            KryteriaSelekcjiSyriusz.DajWszystko(this.baza,(DataSet)ds);
+            KryteriaSelekcjiSyriusz.DajWszystko(this.baza,ds);
             // The marker is dropped so callers see only the hand-kept list. This also keeps the
             // diff in ZapiszListeKryteriow from ever deleting it.
             var wiodaca = ds.KryteriaSelekcjiSyriusz.FirstOrDefault(k => k.Pesel == PeselOznaczajacyWszystkieOsoby);

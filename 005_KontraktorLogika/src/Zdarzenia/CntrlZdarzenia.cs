@@ -248,12 +248,12 @@ namespace Kontraktor.Logika.Zdarzenia
         // zwraca interesujące informacje dla jednej osoby
         public DataSet DajZdarzeniaOsoby(DataSet ds, string idOsoby, string idZlecenia, string tabela, bool trybDemo)
         {
-            return (DataSet)Data.Zdarzenia.DajZdarzeniaOsoby(ds, tabela, idOsoby,idZlecenia,trybDemo);
+            return Data.Zdarzenia.DajZdarzeniaOsoby(ds, tabela, idOsoby,idZlecenia,trybDemo);
         }
 
         public DataSet DajZdarzenia(DataSet ds, string idZlecenia, string tabela, bool trybDemo)
         {
-            return (DataSet)Data.Zdarzenia.DajZdarzenia(ds, tabela, idZlecenia, trybDemo);
+            return Data.Zdarzenia.DajZdarzenia(ds, tabela, idZlecenia, trybDemo);
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace Kontraktor.Logika.Zdarzenia
             Osoby.DajOsobyZeZlecenia(baza, idZlecenia, ds);
             Grupy.DajWszystkoZeZlecenia(ds, idZlecenia);
             RodzajeZdarzenia.DajWszystko(ds, idZlecenia);
-            return (DataSet)Data.Zdarzenia.DajZdarzenia(ds, tabela, idZlecenia, trybDemo);
+            return Data.Zdarzenia.DajZdarzenia(ds, tabela, idZlecenia, trybDemo);
 
         }
 
@@ -329,7 +329,7 @@ namespace Kontraktor.Logika.Zdarzenia
             // same order.
             ds.ZdarzeniaWartosci.Clear();
             ds.Zdarzenia.Clear();
-            global::Kontraktor.Data.ZdarzeniaWartosci.DajWszystkoDlaZlecenia((DataSet)ds, idZlecenia);
+            global::Kontraktor.Data.ZdarzeniaWartosci.DajWszystkoDlaZlecenia(ds, idZlecenia);
             Data.Zdarzenia.DajWszystkoIdZlecenia(ds, idZlecenia);
         }
     }

@@ -28,24 +28,24 @@ namespace Kontraktor.App.Zdarzenia.Wydruki
         {
             // Pobieranie danych do wyboru osób
             Logika.Zdarzenia.CntrlZdarzenia zdarzenia = new Logika.Zdarzenia.CntrlZdarzenia(MenedzerKonfiguracji.DajAktualneUstawienia().ConnectionString);
-            Osoby.DajOsobyZeZleceniaFrmWydruk(zdarzenia.DajBaze(), Aplikacja.WybraneZlecenie, (DataSet)ds);
-            Grupy.DajWszystkoZeZlecenia((DataSet)ds, Aplikacja.WybraneZlecenie);
+            Osoby.DajOsobyZeZleceniaFrmWydruk(zdarzenia.DajBaze(), Aplikacja.WybraneZlecenie, ds);
+            Grupy.DajWszystkoZeZlecenia(ds, Aplikacja.WybraneZlecenie);
 
             // Dostosowanie wydruków 
-            C1.Win.C1Report.Field subObsecnoscSzczegoly = (C1.Win.C1Report.Field)repOsobySzczegoly.Fields["RepZdarzenia"];
+            C1.Win.C1Report.Field subObsecnoscSzczegoly = repOsobySzczegoly.Fields["RepZdarzenia"];
             // The nested subreports are reached through their fields, so their events are wired
             // here instead of in the designer.
-            C1.Win.C1Report.C1Report repObsecnoscSzczegoly = (C1.Win.C1Report.C1Report)subObsecnoscSzczegoly.Subreport;
+            C1.Win.C1Report.C1Report repObsecnoscSzczegoly = subObsecnoscSzczegoly.Subreport;
             repObsecnoscSzczegoly.StartReport += new System.EventHandler(this.repZdarzeniaSzczegoly_StartReport);
             repObsecnoscSzczegoly.EndSection += new C1.Win.C1Report.ReportEventHandler(this.repZdarzeniaSzczegoly_EndSection);
 
-            C1.Win.C1Report.Field subWartosciSzczegoly = (C1.Win.C1Report.Field)repObsecnoscSzczegoly.Fields["RepWartosci"];
-            C1.Win.C1Report.C1Report repWartoscSzczegoly = (C1.Win.C1Report.C1Report)subWartosciSzczegoly.Subreport;
+            C1.Win.C1Report.Field subWartosciSzczegoly = repObsecnoscSzczegoly.Fields["RepWartosci"];
+            C1.Win.C1Report.C1Report repWartoscSzczegoly = subWartosciSzczegoly.Subreport;
             repWartoscSzczegoly.StartReport += new System.EventHandler(this.repWartoscSzczegoly_StartReport);
             repWartoscSzczegoly.EndSection += new C1.Win.C1Report.ReportEventHandler(this.repWartoscSzczegoly_EndSection);
 
-            C1.Win.C1Report.Field subObsecnoscOgolne = (C1.Win.C1Report.Field)repOsobyOgolne.Fields["RepZdarzenia"];
-            C1.Win.C1Report.C1Report repObsecnoscOgolne = (C1.Win.C1Report.C1Report)subObsecnoscOgolne.Subreport;
+            C1.Win.C1Report.Field subObsecnoscOgolne = repOsobyOgolne.Fields["RepZdarzenia"];
+            C1.Win.C1Report.C1Report repObsecnoscOgolne = subObsecnoscOgolne.Subreport;
             // The general report reuses the detailed event handlers, so both step through
             // bdsWydZdarzenia.
             repObsecnoscOgolne.StartReport += new System.EventHandler(this.repZdarzeniaSzczegoly_StartReport);
