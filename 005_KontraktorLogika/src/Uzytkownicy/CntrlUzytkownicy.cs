@@ -362,13 +362,11 @@ namespace Kontraktor.Logika.Uzytkownicy
 				throw new SecurityException("Podane hasło nie spełnia wymagań zabezpieczeń");
 			if(uzytkownik.idInstytucji != zalogowanyUzytkownik.idInstytucji)
 				throw new InvalidOperationException("Nie można zmieniać hasła użytkownika z innej instytucji");
-			bool rezultat = false;
 			var hashDoUstawienia = DajHashHasla(noweHaslo);
 			uzytkownik.dataZmianyHasla = Uzytkownicy.DajDateSerwera(baza);
 			uzytkownik.haslo = hashDoUstawienia;
 			uzytkownik.Modyfikuj(baza);
-			rezultat = true;
-			return rezultat;
+			return true;
 		}
 
 		public void DajUzytkownikow(DSUzytkownicy ds)
