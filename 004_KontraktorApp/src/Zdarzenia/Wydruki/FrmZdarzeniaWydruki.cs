@@ -15,8 +15,8 @@ namespace Kontraktor.App.Zdarzenia.Wydruki
     using Zdarzenia = Kontraktor.Data.Zdarzenia;
     public partial class FrmZdarzeniaWydruki : Form
     {
-        private bool wait1 = false;
-        private bool wait2 = false;
+        private bool wczytywanieOsob = false;
+        private bool wczytywanieZdarzen = false;
         private bool wait3 = false;
 
         public FrmZdarzeniaWydruki()
@@ -207,12 +207,12 @@ namespace Kontraktor.App.Zdarzenia.Wydruki
 
         private void bdsWydOsoby_CurrentChanged(object sender, EventArgs e)
         {
-            if (wait1 == true)
+            if (wczytywanieOsob == true)
                 return;
 
             // While events are being refilled, event-change notifications do not load values.
             // Values are loaded once below for the resulting current event.
-            wait2 = true;
+            wczytywanieZdarzen = true;
             if (bdsWydOsoby.Current != null)
             {
                 DSWydruk.OsobyRow osoba = (DSWydruk.OsobyRow)((DataRowView)bdsWydOsoby.Current).Row;
@@ -227,14 +227,14 @@ namespace Kontraktor.App.Zdarzenia.Wydruki
                     Zdarzenia.DajZdarzeniaOsobyDoKtorychDoszloDoWydruku(dsWydrukOsoby, "Zdarzenia", osoba.Id, Aplikacja.WybraneZlecenie);
                 }
                 
-                wait2 = false;
+                wczytywanieZdarzen = false;
                 bdsWydZdarzenia_CurrentChanged(null, null);
             }
         }
 
         private void bdsWydZdarzenia_CurrentChanged(object sender, EventArgs e)
         {
-            if (wait2 == true)
+            if (wczytywanieZdarzen == true)
                 return;
 
             if (bdsWydZdarzenia.Current != null)
