@@ -279,8 +279,8 @@ namespace Kontraktor.App.Dokumenty
                         Infra.Standardy.OknaDialogowe.ErrorSzablon("Wystąpił błąd.", "Błąd", wyjatek);
                     }
 
-                    // This refresh is outside the try, so it runs even when deleting failed. A
-                    // failed load is reported separately.
+                    // The list is reloaded even when deleting failed; a failed load is reported on
+                    // its own.
                     try
                     {
                         OdswiezDane();
